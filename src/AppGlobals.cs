@@ -10,10 +10,8 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using WrapTrophyWindows;
-using WrapTrophyWindows.IDFM;
-using WrapTrophyWindows.ImageDefs;
-using WrapEtiam.DcmAcc32;
-using WrapEtiam.ZLibNet;
+using static WrapTrophyWindows.ImageDefs;
+using static WrapEtiam.DcmAcc32;
 
 namespace LanraLor
 {

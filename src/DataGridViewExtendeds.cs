@@ -5,14 +5,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using TrophyLib;
-using ImportLog;
 
-using DatasetFiles;
-using DatasetImportLogs;
+using static LanraLor.DatasetFiles;
+using static LanraLor.DatasetImportLogs;
 
 using PatientControls;
-using TrophyResource;
 
 #endregion
 

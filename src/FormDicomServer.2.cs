@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net;
+using PatientControls;
 
 namespace LanraLor
 {

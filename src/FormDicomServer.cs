@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using PatientControls;
 
-using DbServer;
 
 namespace LanraLor {
     public partial class FormDicomServer : PatientControls.FormExt {

@@ -6,13 +6,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using PatientControls;
-using GIP.License;
-using Trophy.ImagingBase;
-using Trophy.Etiam;
-using Trophy.Imaging;
-using Trophy.QueryServer;
-using Trophy.StorageServer;
-using Trophy.WorkflowServer;
 
 namespace LanraLor
 {

@@ -6,7 +6,7 @@ namespace LanraLor
     using System.Windows.Forms;
     using WrapWin32API;
     using PatientControls;
-    using DatasetPatients;
+    using static LanraLor.DatasetPatients;
 
     public partial class FormPatient : FormExt
     {

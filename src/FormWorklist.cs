@@ -4,11 +4,8 @@ namespace LanraLor {
     using System.Drawing;
     using System.Windows.Forms;
 
-    using DicomSpecialized;
-    using DicomTypes;
 
     using PatientControls;
-    using ObneVan;
 
 	/// <summary>
 	/// Dialog that edits one ObWorklist row. Create starts a new entry and Edit loads an existing

@@ -1,16 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using AppUtil;
-using DataAccess;
-using DataAccess.SqlBase;
-using DataAccess.Tools;
-using DataAccess.Wrapper;
-using DicomFile;
-using DicomInternet;
-using DicomParser;
-using DisplayControls;
-using gip.sdk.dicom;
 using PatientControls;
 
 namespace LanraLor

@@ -11,23 +11,7 @@ namespace LanraLor
 	using System.Data.SqlClient;
 	using System.Resources;         
 
-    using Timing;
-    using Misc;
-	using Graphics;
 	using PatientControls;	        // FormPanel
-    using PatientControls.Tools;
-    using Licensing;
-    using Migration;
-    using IgesAid;
-    using Diagnostics;
-    using ExceptionInformation;
-    using Trophy.Services;
-    using Trophy.CrossProcess;
-    using Trophy.Globals;
-    using Trophy.SettingsSupport;
-    using Trophy.Gui;
-    using Trophy;
-    using Trophy.Services.Queues;
     using LanraLor;
 
 	#endregion

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using PatientControls;
 
 namespace LanraLor {
   /// <summary>

@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using System.Collections;
-using DebugUtilities;
 using System.Windows.Forms;
 using PatientControls;
-using GESdkInteropDicom;
-using GESdkInteropCommon;
 
 namespace LanraLor {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
-using Synedra.License; 
 using PatientControls;
 using System.Text;
 

@@ -4,10 +4,9 @@ using System.Data;
 using System.Globalization;
 
 using WrapEtiam;
-using WrapEtiam.DcmAcc32;
-using WrapEtiam.EquipmentInfoService;
+using static WrapEtiam.DcmAcc32;
 using WrapTrophyWindows;
-using WrapTrophyWindows.ImageDefs;
+using static WrapTrophyWindows.ImageDefs;
 
 namespace LanraLor
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 //
 // Global usings.
 //
-using DatasetPatients;
+using static LanraLor.DatasetPatients;
 using PatientControls; 
 
 namespace LanraLor 

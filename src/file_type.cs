@@ -4,7 +4,7 @@ using System.IO;
 using LanraLor;
 using PatientControls;
 using WrapEtiam;
-using WrapBriretoWindows;
+using WrapTrophyWindows;
 
 
 namespace LanraLor
@@ -199,7 +199,7 @@ namespace LanraLor
         /// Decides by extension alone, case-insensitively, without opening the file, so it is
         /// independent of the DICOM and prefix rules in GetFileType.
         /// </summary>
-        public static bool IsBriretoForProcessingImageType(string sFilename)
+        public static bool IsTrophyForProcessingImageType(string sFilename)
         {
             string sExtension = Path.GetExtension(sFilename).ToLower();
             
