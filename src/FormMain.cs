@@ -301,9 +301,9 @@ namespace LanraLor
 					// The integers read from the registry are cast straight to the enums.
 					// Out-of-range values are kept without error because an enum cast does not
 					// validate.
-					AppGlobals.PatientActivation = (AppEnums.ActivationAction)oHkcuEntry.GetIntValue(AppConstants.KEY_PATIENTACTIVATION, (int)AppEnums.ActivationAction.ASK_USER);
-					AppGlobals.VisibleDataType = (AppEnums.VisibleDataType)oHkcuEntry.GetIntValue(AppConstants.KEY_VISIBLEDATATYPE, (int)AppEnums.VisibleDataType.VISIBLE_ALL);
-                    AppGlobals.DefaultFolder = (AppEnums.FolderType)oHkcuEntry.GetIntValue(AppConstants.KEY_DEFAULTFOLDER, (int)AppEnums.FolderType.WORKLIST_FOLDER);
+					AppGlobals.PatientActivation = (AppEnums.ActivationAction)oHkcuEntry.GetIntValue(AppConstants.KEY_PATIENTACTIVATION, (int)AppEnums.ActivationAction.Process);
+					AppGlobals.VisibleDataType = (AppEnums.VisibleDataType)oHkcuEntry.GetIntValue(AppConstants.KEY_VISIBLEDATATYPE, (int)AppEnums.VisibleDataType.All);
+                    AppGlobals.DefaultFolder = (AppEnums.FolderType)oHkcuEntry.GetIntValue(AppConstants.KEY_DEFAULTFOLDER, (int)AppEnums.FolderType.Worklist);
 					AppGlobals.AdditionalCs3dScImages = oHkcuEntry.GetBoolValue(AppConstants.KEY_ADDITIONALCS3DSCIMAGES, true);
 
 					AppGlobals.ImagingSoftwareExists = AppImaging.Exists;

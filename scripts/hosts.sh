@@ -1,0 +1,58 @@
+#!/bin/bash
+# Builds the stand-in host programs (stubs/hosts) and puts them where the program looks for them:
+#  - imaging program: <repo>/stubs/hosts/bin/imaging/TW.EXE, registered as HKLM TW\InstallDir;
+#  - 3D viewer: <repo>/stubs/hosts/bin/viewer3d/KDIS3DModule.exe, registered as HKLM
+#    "3D Visualization Application" InstallDir + Target;
+#  - storage daemon: FormMain builds its path from Environment.GetFolderPath(CommonProgramFiles),
+#    which is empty under Mono, so the path is "Trophy\KDServices/KDServices.exe" relative to the
+#    program's working folder (WORKDIR, first argument). File.Exists and the version check take the
+#    backslash literally, Process.Start takes it as a folder separator: the daemon goes to
+#    WORKDIR/Trophy/KDServices/ and WORKDIR/Trophy\KDServices is a link to that folder.
+# Registry values are written through the program's own registry class (PatientControls
+# HKLMRegistryEntry) with Mono's csharp, so they land where the program reads them. Under Mono,
+# HKLM is a file store (/etc/mono/registry) writable by root.
+# Usage: scripts/hosts.sh [WORKDIR]    (default: src/bin/Debug/net48, the program's build folder)
+set -e
+ROOT=$(cd "$(dirname "$0")/.." && pwd)
+WORKDIR=${1:-$ROOT/src/bin/Debug/net48}
+HOSTS=$ROOT/stubs/hosts
+CONTROLS=$ROOT/stubs/PatientControls/bin/Debug/net48/PatientControls.dll
+
+for P in ImagingHost Viewer3DHost StorageDaemonHost; do
+	dotnet build "$HOSTS/$P/$P.csproj" -nologo -v q -c Debug
+done
+
+# imaging program: the code starts TW.EXE (upper case on a case-sensitive file system)
+IMAGING=$HOSTS/bin/imaging
+mkdir -p "$IMAGING"
+cp "$HOSTS/ImagingHost/bin/Debug/net48/TW.exe" "$IMAGING/TW.EXE"
+cp "$HOSTS/ImagingHost/bin/Debug/net48/TW.exe.config" "$IMAGING/TW.EXE.config"
+
+# 3D viewer
+VIEWER=$HOSTS/bin/viewer3d
+mkdir -p "$VIEWER"
+cp "$HOSTS/Viewer3DHost/bin/Debug/net48/KDIS3DModule.exe"* "$VIEWER/"
+
+# storage daemon
+mkdir -p "$WORKDIR/Trophy/KDServices"
+cp "$HOSTS/StorageDaemonHost/bin/Debug/net48/KDServices.exe"* "$WORKDIR/Trophy/KDServices/"
+[ -e "$WORKDIR/Trophy\\KDServices" ] || ln -s Trophy/KDServices "$WORKDIR/Trophy\\KDServices"
+
+# registry values the program reads (AppImaging.Path, AppVisualization3D.Path/Target)
+if [ ! -f "$CONTROLS" ]; then
+	echo "hosts.sh: $CONTROLS not built; build the program first" >&2
+	exit 1
+fi
+OUT=$(csharp -r:"$CONTROLS" -e "
+new PatientControls.HKLMRegistryEntry(\"TW\\\\\").SetValue(\"InstallDir\", \"$IMAGING\");
+PatientControls.HKLMRegistryEntry o3D = new PatientControls.HKLMRegistryEntry(\"3D Visualization Application\\\\\");
+o3D.SetValue(\"InstallDir\", \"$VIEWER\");
+o3D.SetValue(\"Target\", \"KDIS3DModule.exe\");
+print(\"registry set\");
+" 2>&1) || true
+if [ "$(echo "$OUT" | tail -n 1)" != "registry set" ]; then
+	echo "hosts.sh: registry values not written: $OUT" >&2
+	exit 1
+fi
+echo "hosts: imaging $IMAGING/TW.EXE, 3D viewer $VIEWER/KDIS3DModule.exe, storage daemon $WORKDIR/Trophy/KDServices/KDServices.exe"
+echo "hosts: each writes <name>.log next to itself (TW.log, KDIS3DModule.log, KDServices.log)"

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LanraLor.Tests
+{
+	/// <summary>
+	/// The program's window thread for the tests: everything that touches a control runs here
+	/// through Run. A timer on this thread answers the modal dialogs the program opens: a test's
+	/// own handler first, else a message box is answered with its first button and its text kept
+	/// in Messages.
+	/// </summary>
+	public static class Ui
+	{
+		static SynchronizationContext g_oContext;
+		static readonly HashSet<Form> g_oHandled = new HashSet<Form>();
+		public static readonly List<string> Messages = new List<string>();
+		/// <summary>Handles a modal form; returns true when it took it.</summary>
+		public static Func<Form, bool> DialogHandler;
+		/// <summary>Name of the button a message box is answered with, when not its first one.</summary>
+		public static string Answer;
+
+		static Ui()
+		{
+			ManualResetEvent oReady = new ManualResetEvent(false);
+			Thread oThread = new Thread(() =>
+			{
+				Application.EnableVisualStyles();
+				g_oContext = new WindowsFormsSynchronizationContext();
+				SynchronizationContext.SetSynchronizationContext(g_oContext);
+				System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer();
+				oTimer.Interval = 100;
+				oTimer.Tick += (s, e) => AnswerDialogs();
+				oTimer.Start();
+				oReady.Set();
+				Application.Run();
+			});
+			oThread.SetApartmentState(ApartmentState.STA);
+			oThread.IsBackground = true;
+			oThread.Start();
+			oReady.WaitOne();
+		}
+
+		public static void Run(Action oAction)
+		{
+			Exception oError = null;
+			g_oContext.Send(_ => { try { oAction(); } catch (Exception e) { oError = e; } }, null);
+			if (oError != null) throw new Exception("on the window thread: " + oError.Message, oError);
+		}
+
+		public static T Run<T>(Func<T> oFunc)
+		{
+			T oResult = default(T);
+			Run(() => { oResult = oFunc(); });
+			return oResult;
+		}
+
+		/// <summary>Runs the action while handler answers the dialogs it opens; clears the messages first.</summary>
+		public static void WithDialogs(Func<Form, bool> oHandler, Action oAction)
+		{
+			Messages.Clear();
+			DialogHandler = oHandler;
+			try { Run(oAction); }
+			finally { DialogHandler = null; Answer = null; }
+		}
+
+		public static T Find<T>(Control oParent, string sName) where T : Control
+		{
+			return (T)oParent.Controls.Find(sName, true).First();
+		}
+
+		static void AnswerDialogs()
+		{
+			foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
+			{
+				if (!oForm.Modal || !oForm.Visible || g_oHandled.Contains(oForm)) continue;
+				g_oHandled.Add(oForm);
+				if (DialogHandler != null && DialogHandler(oForm)) continue;
+				Control[] aText = oForm.Controls.Find("labelText", false);
+				if (aText.Length == 0) { g_oHandled.Remove(oForm); continue; }
+				Messages.Add(aText[0].Text);
+				Button oButton = (Answer != null) ? oForm.Controls.Find(Answer, false).OfType<Button>().FirstOrDefault() : null;
+				if (oButton == null) oButton = (Button)oForm.AcceptButton;
+				oButton.PerformClick();
+			}
+		}
+	}
+}
