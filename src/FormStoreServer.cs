@@ -188,7 +188,16 @@ namespace LanraLor
 		private void FormStoreServer_Load(object sender, EventArgs e)
 		{
 			WAITING.ON();
-			m_oServer.Load();
+			try
+			{
+				m_oServer.Load();
+			}
+			catch (Exception ex)
+			{
+				// Without the database the shared server is unknown; the local one is still shown.
+				WAITING.OFF();
+				ERROR.SHOW(this, ex.Message);
+			}
 			m_bLocalServer = m_oServer.LocalServer;
 			m_bSharedServer = m_oServer.SharedServer;
 			m_bPersistentServer = m_oServer.PersistentServer;

@@ -446,7 +446,7 @@ namespace LanraLor {
                             // Files with no imaging type are opened by the shell with their
                             // default program instead of being sent to the imaging application;
                             // their array slots stay null.
-                            if ( file.ImageType != DmImage.E_TI_IMA_TYPE.NONE ) {
+                            if ( file.ImageType != (int)WrapTrophyWindows.ImageDefs.E_IMAGE_TYPE.IMGT_UNKNOWN ) {
                                 aImages[i] = file.FileName;
                                 bSelected = true;
                             }

@@ -17,8 +17,8 @@ namespace LanraLor
 	///           CalledPortNumber="" JpegCompression="" ForProcessing=""/&gt;
 	///   &lt;File Path="" SOPInstanceUID="" SOPClassUID=""/&gt; ...
 	/// &lt;/TransferRequest&gt;
-	/// The file is written under a ".tmp" name and renamed to ".xml" once complete, so the daemon
-	/// never reads a half-written request.
+	/// The file is written under a ".tmp" name beside the request folder and moved into it as
+	/// ".xml" once complete, so the daemon never reads a half-written request.
 	/// </remarks>
 	public class XmlTransfer
 	{
@@ -56,7 +56,9 @@ namespace LanraLor
 				Directory.CreateDirectory(sDir);
 
 				string sName = CST_REQUEST_PREFIX + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "_" + Guid.NewGuid().ToString("N");
-				sTmpFile = Path.Combine(sDir, sName + ".tmp");
+				// Written beside the request folder, then moved in, so the daemon only ever sees
+				// complete requests.
+				sTmpFile = Path.Combine(Path.GetDirectoryName(sDir), sName + ".tmp");
 				string sFile = Path.Combine(sDir, sName + CST_REQUEST_EXTENSION);
 
 				XmlTextWriter xw = new XmlTextWriter(sTmpFile, Encoding.UTF8);
