@@ -24,12 +24,21 @@ namespace LanraLor.Tests
 					Ui.WithDialogs(null, () =>
 					{
 						g_oMain = new FormMain();
+						// Program.Main runs from the program's build folder; under the test host
+						// Application.StartupPath is the test runner's folder instead.
+						AppGlobals.ExeDirectory = ProgramDirectory;
 						g_oMain.Show();
 					});
 					StartMessages.AddRange(Ui.Messages);
 				}
 				return g_oMain;
 			}
+		}
+
+		/// <summary>The folder of the program's build (LanraLor.exe).</summary>
+		public static string ProgramDirectory
+		{
+			get { return System.IO.Path.GetDirectoryName(typeof(FormMain).Assembly.Location); }
 		}
 
 		/// <summary>A field of the program's code, found up the class chain.</summary>

@@ -17,7 +17,7 @@ namespace LanraLor.Tests
 	/// </summary>
 	public static class Ui
 	{
-		static SynchronizationContext g_oContext;
+		static Control g_oHost;
 		static readonly HashSet<Form> g_oHandled = new HashSet<Form>();
 		public static readonly List<string> Messages = new List<string>();
 		/// <summary>Handles a modal form; returns true when it took it.</summary>
@@ -25,31 +25,40 @@ namespace LanraLor.Tests
 		/// <summary>Name of the button a message box is answered with, when not its first one.</summary>
 		public static string Answer;
 
-		static Ui()
+		static readonly object g_oLock = new object();
+
+		/// <summary>Starts the window thread once (not in a static constructor: the thread reads this class's fields).</summary>
+		static void Init()
 		{
-			ManualResetEvent oReady = new ManualResetEvent(false);
-			Thread oThread = new Thread(() =>
+			lock (g_oLock)
 			{
-				Application.EnableVisualStyles();
-				g_oContext = new WindowsFormsSynchronizationContext();
-				SynchronizationContext.SetSynchronizationContext(g_oContext);
-				System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer();
-				oTimer.Interval = 100;
-				oTimer.Tick += (s, e) => AnswerDialogs();
-				oTimer.Start();
-				oReady.Set();
-				Application.Run();
-			});
-			oThread.SetApartmentState(ApartmentState.STA);
-			oThread.IsBackground = true;
-			oThread.Start();
-			oReady.WaitOne();
+				if (g_oHost != null) return;
+				ManualResetEvent oReady = new ManualResetEvent(false);
+				Thread oThread = new Thread(() =>
+				{
+					Application.EnableVisualStyles();
+					g_oHost = new Control();
+					g_oHost.CreateControl();
+					IntPtr hHandle = g_oHost.Handle;
+					System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer();
+					oTimer.Interval = 100;
+					oTimer.Tick += (s, e) => AnswerDialogs();
+					oTimer.Start();
+					oReady.Set();
+					Application.Run();
+				});
+				oThread.SetApartmentState(ApartmentState.STA);
+				oThread.IsBackground = true;
+				oThread.Start();
+				oReady.WaitOne();
+			}
 		}
 
 		public static void Run(Action oAction)
 		{
+			Init();
 			Exception oError = null;
-			g_oContext.Send(_ => { try { oAction(); } catch (Exception e) { oError = e; } }, null);
+			g_oHost.Invoke((MethodInvoker)(() => { try { oAction(); } catch (Exception e) { oError = e; } }));
 			if (oError != null) throw new Exception("on the window thread: " + oError.Message, oError);
 		}
 
