@@ -89,14 +89,26 @@ namespace LanraLor.Tests
 			{
 				if (!oForm.Modal || !oForm.Visible || g_oHandled.Contains(oForm)) continue;
 				g_oHandled.Add(oForm);
-				if (DialogHandler != null && DialogHandler(oForm)) continue;
 				Control[] aText = oForm.Controls.Find("labelText", false);
+				Func<Form, bool> oHandler = DialogHandler;
+				if (oHandler != null)
+				{
+					// Called after this tick: the handler may open dialogs that the next ticks answer.
+					Form oDialog = oForm;
+					g_oHost.BeginInvoke((MethodInvoker)(() => { if (!oHandler(oDialog) && aText.Length != 0) Click(oDialog, aText[0].Text); }));
+					continue;
+				}
 				if (aText.Length == 0) { g_oHandled.Remove(oForm); continue; }
-				Messages.Add(aText[0].Text);
-				Button oButton = (Answer != null) ? oForm.Controls.Find(Answer, false).OfType<Button>().FirstOrDefault() : null;
-				if (oButton == null) oButton = (Button)oForm.AcceptButton;
-				oButton.PerformClick();
+				Click(oForm, aText[0].Text);
 			}
+		}
+
+		static void Click(Form oForm, string sText)
+		{
+			Messages.Add(sText);
+			Button oButton = (Answer != null) ? oForm.Controls.Find(Answer, false).OfType<Button>().FirstOrDefault() : null;
+			if (oButton == null) oButton = (Button)oForm.AcceptButton;
+			oButton.PerformClick();
 		}
 	}
 }
