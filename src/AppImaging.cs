@@ -80,7 +80,7 @@ namespace LanraLor
 		static protected string PatientArguments(ObPatient oPatient)
 		{
 			DatasetPatients.Patient oRow = oPatient.DataRow;
-			return "\"" + oRow.DataDirectory + "\" \"/ID=" + oRow.ID + "\" \"/NAME=" + ObPatient.ToShortString(oRow) + "\"";
+			return "\"" + DbPatient.PatientDataPath(oPatient) + "\" \"/ID=" + oRow.ID + "\" \"/NAME=" + ObPatient.ToShortString(oRow) + "\"";
 		}
 
 		static protected bool Run(string sArguments)

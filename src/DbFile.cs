@@ -185,7 +185,7 @@ namespace LanraLor
             {
               // Slices of one series share a folder named from the series UID, with dots turned
               // into underscores so the UID is a valid folder name.
-              sDir = Path.Combine(sDir, AppConstants.VOLUME_DIRNAMEHEADER.ToUpper() + m_oItem.SeriesInstanceUID.Replace('.', '_'));
+              sDir = Path.Combine(sDir, AppConstants.VOLUME_DIRNAMEHEADER + m_oItem.SeriesInstanceUID.Replace('.', '_'));
               Directory.CreateDirectory(sDir);
               // The slice name depends only on InstanceNumber, so a re-import of the same slice
               // targets the same path. That is why it is overwritten below.

@@ -171,6 +171,7 @@ namespace LanraLor
 			this.Name = "FormConnection";
 			this.Text = "Database configuration";
 			this.Load += new EventHandler(this.FormConnection_Load);
+			this.FormClosing += new FormClosingEventHandler(this.FormConnection_FormClosing);
 			this.ResumeLayout(false);
 		}
 
@@ -190,20 +191,20 @@ namespace LanraLor
 			bool bFilling = m_bFilling;
 			m_bFilling = true;
 
-			if (m_oConnection.HasError)
+			if (!m_oConnection.IsInitialized)
 			{
 				labelConnection.Text = StringResources.GetString("IDS_STR_NOTCONNECTED");
 				labelConnection.ForeColor = Color.DarkRed;
 			}
 			else
 			{
-				labelConnection.Text = StringResources.GetTitledString("IDS_STR_CONNECTEDTO") + m_oConnection.InstanceName + " (" + m_oConnection.Authentication + ")";
+				labelConnection.Text = String.Format(StringResources.GetString("IDS_STR_CONNECTEDTO"), m_oConnection.InstanceName) + " (" + m_oConnection.Authentication + ")";
 				labelConnection.ForeColor = SystemColors.ControlText;
 			}
 			textBoxDataPath.Text = m_oConnection.DataPath;
 			checkBoxManualPath.Checked = m_oConnection.ManualPath;
 			checkBoxDeconnectionMode.Checked = m_oConnection.DeconnectionMode;
-			groupBoxData.Enabled = !m_oConnection.HasError;
+			groupBoxData.Enabled = m_oConnection.IsInitialized;
 
 			m_bFilling = bFilling;
 		}
@@ -300,31 +301,6 @@ namespace LanraLor
 			}
 		}
 
-		/// <summary>
-		/// The data folder must exist and be writable; the test does not touch the connection's
-		/// error state.
-		/// </summary>
-		protected bool CheckDataPath(string sPath)
-		{
-			if (sPath.Length == 0)
-			{
-				ERROR.SHOW(this, StringResources.GetString("IDS_ERR_DB_CONFIG_DATABASE") + Environment.NewLine + StringResources.GetString("IDS_ERR_DB_ROOTUNDEFINED"));
-				textBoxDataPath.Focus();
-				return false;
-			}
-			try
-			{
-				DbConnection.TestPathAccess(sPath);
-			}
-			catch (Exception ex)
-			{
-				ERROR.SHOW(this, StringResources.GetString("IDS_ERR_DB_TEST_ROOTPATH") + Environment.NewLine + ex.Message);
-				textBoxDataPath.Focus();
-				return false;
-			}
-			return true;
-		}
-
 		private void buttonValidate_Click(object sender, EventArgs e)
 		{
 			string sInstance = comboBoxInstanceName.Text.Trim();
@@ -338,7 +314,7 @@ namespace LanraLor
 
 			// An instance not yet tested is tested now; one that does not answer is saved only
 			// when the user insists.
-			if (sInstance != m_oConnection.InstanceName || m_oConnection.HasError)
+			if (sInstance != m_oConnection.InstanceName || !m_oConnection.IsInitialized)
 			{
 				if (!TestInstance(false))
 				{
@@ -352,9 +328,16 @@ namespace LanraLor
 				}
 			}
 
+			// The data folder must be writable; a refused folder leaves the connection in error
+			// until the dialog is validated or cancelled.
 			string sPath = textBoxDataPath.Text.Trim();
-			if (!CheckDataPath(sPath))
+			m_bTested = true;
+			if (!m_oConnection.TestDataPath(sPath))
+			{
+				ERROR.SHOW(this, m_oConnection.ErrorMessage);
+				textBoxDataPath.Focus();
 				return;
+			}
 
 			if (m_oConnection.DataPath.Length != 0 && sPath != m_oConnection.DataPath)
 			{
@@ -375,19 +358,24 @@ namespace LanraLor
 		}
 
 		/// <summary>
-		/// After a test on another instance, the connection goes back to the one it had.
+		/// After a test, the connection goes back to the instance and state it had (Cancel or the
+		/// window's close box).
 		/// </summary>
 		private void buttonCancel_Click(object sender, EventArgs e)
 		{
-			if (m_bTested && m_oConnection.InstanceName != m_sInitialInstance)
+			DialogResult = DialogResult.Cancel;
+			Close();
+		}
+
+		private void FormConnection_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (DialogResult != DialogResult.OK && m_bTested)
 			{
 				WAITING.ON(String.Format(StringResources.GetString("IDS_WAIT_DB_INITSERVER"), m_sInitialInstance));
 				m_oConnection.InstanceName = m_sInitialInstance;
 				m_oConnection.Test();
 				WAITING.OFF();
 			}
-			DialogResult = DialogResult.Cancel;
-			Close();
 		}
 	}
 }

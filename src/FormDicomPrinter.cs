@@ -350,24 +350,11 @@ namespace LanraLor
 			oRow.TextAlignment = comboBoxTextAlignment.SelectedIndex < 0 ? 2 : comboBoxTextAlignment.SelectedIndex;
 		}
 
-		private bool CheckData()
-		{
-			if (numericMinDensity.Value >= 0 && numericMaxDensity.Value >= 0 && numericMinDensity.Value > numericMaxDensity.Value)
-			{
-				PatientControls.ERROR.SHOW(this, StringResources.GetString("IDS_ERR_DC_PRT_CONFIG"));
-				numericMinDensity.Focus();
-				return false;
-			}
-			return true;
-		}
 		#endregion
 
 		#region Events
 		private void buttonValidate_Click(object sender, EventArgs e)
 		{
-			if (!CheckData())
-				return;
-
 			bool bResult;
 			m_oPrinter.BeginEdit(false);
 			FormToData();

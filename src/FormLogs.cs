@@ -98,10 +98,11 @@ namespace LanraLor
 			this.buttonClose.Text = "Close";
 			this.buttonClose.TabIndex = 3;
 			this.buttonClose.DialogResult = DialogResult.Cancel;
+			// sized as the form before its right-anchored buttons are added
+			this.panelButtons.Size = new Size(710, 36);
 			this.panelButtons.Controls.Add(this.buttonRefresh);
 			this.panelButtons.Controls.Add(this.buttonClose);
 			this.panelButtons.Dock = DockStyle.Bottom;
-			this.panelButtons.Height = 36;
 			this.panelButtons.Name = "panelButtons";
 
 			this.CancelButton = this.buttonClose;

@@ -697,7 +697,7 @@ namespace LanraLor
 			FormConnection oFormConnection = new FormConnection(AppGlobals.DatabaseConnection);
 			if (oFormConnection.ShowDialog(this) == DialogResult.OK)
 			{
-				UpdateDisplay();
+				ReconnectAppGlobals();
 			}
 			WAITING.OFF();
 		}
@@ -707,11 +707,7 @@ namespace LanraLor
 			Refresh();
 			FormSqlServer oFormSqlServer = new FormSqlServer(AppGlobals.DatabaseConnection);
 			oFormSqlServer.ShowDialog(this);
-			if (AppGlobals.DatabaseConnection.HasError)
-			{
-				ResetDisplay();
-			}
-			UpdateDisplay();
+			ReconnectAppGlobals();
 			WAITING.OFF();
 		}
 		private void menuItemDbUpgrade_Click(object sender, System.EventArgs e)
@@ -736,6 +732,32 @@ namespace LanraLor
 			FormDSIO formDSIO = new FormDSIO();
 			formDSIO.ShowDialog(this);
 			WAITING.OFF();
+		}
+		/// <summary>
+		/// After the connection was configured or its server controlled: with a working database the
+		/// steps the start runs once it is reached (globals step 1, store server, patients) run again,
+		/// otherwise the globals and panels are reset.
+		/// </summary>
+		private void ReconnectAppGlobals()
+		{
+			if (AppGlobals.DatabaseConnection.HasError)
+			{
+				ResetAppGlobals();
+				ResetDisplay();
+				UpdateDisplay();
+				return;
+			}
+			InitializeAppGlobals(1);
+			if (AppGlobals.License.QueryEnabled && AppGlobals.StoreServer.Start() == false)
+			{
+				ERROR.SHOW(this, AppGlobals.StoreServer.ErrorMessage);
+			}
+			UpdateDisplay();
+			m_oFpPatient.LoadPatients();
+			if (m_oFpCurrent == m_oFpWorklist)
+			{
+				RaisePanel(m_oFpWorklist);
+			}
 		}
 		#endregion Menu Event Handlers - Database
 

@@ -297,7 +297,7 @@ namespace LanraLor
 					AppGlobals.PhysicianName = oHkcuEntry.GetStringValue(string.Empty);
 
 					// user preferences
-					oHkcuEntry = new HKCURegistryEntry("ObroMex\\", AppConstants.KEY_PREFERENCES);
+					oHkcuEntry = new HKCURegistryEntry("TrophyPatient\\", AppConstants.KEY_PREFERENCES);
 					// The integers read from the registry are cast straight to the enums.
 					// Out-of-range values are kept without error because an enum cast does not
 					// validate.
@@ -310,7 +310,7 @@ namespace LanraLor
 					AppGlobals.VisualizationSoftwareExists = AppVisualization3D.Exists;
 
 					// Institution and department names
-					oHklmEntry = new HKLMRegistryEntry("ObroMex\\", AppConstants.KEY_PREFERENCES);
+					oHklmEntry = new HKLMRegistryEntry("TrophyPatient\\", AppConstants.KEY_PREFERENCES);
 					AppGlobals.InstitutionName = oHklmEntry.GetStringValue(AppConstants.KEY_INSTITUTIONNAME);
 					AppGlobals.DepartmentName = oHklmEntry.GetStringValue(AppConstants.KEY_DEPARTMENTNAME);
 					// The station name falls back to the computer name when the registry has no

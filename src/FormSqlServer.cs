@@ -126,6 +126,9 @@ namespace LanraLor
 				case SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Unknown:
 					textBoxStatus.Text = StringResources.GetString("IDS_STR_SRV_UNKNOWN");
 					break;
+				case SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Stopped:
+					textBoxStatus.Text = StringResources.GetString("IDS_STR_SRV_STOPPED");
+					break;
 				default:
 					textBoxStatus.Text = status.ToString().Replace("SQLDMOSvc_", string.Empty);
 					break;
@@ -134,7 +137,7 @@ namespace LanraLor
 			bool bEnabled = m_oConnection.IsDefined && !m_oConnection.SqlDmoDenied;
 			buttonStart.Enabled = bEnabled && status != SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Running;
 			buttonPause.Enabled = bEnabled && status == SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Running;
-			buttonStop.Enabled = bEnabled && status != SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Unknown && status.ToString() != "SQLDMOSvc_Stopped";
+			buttonStop.Enabled = bEnabled && status != SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Unknown && status != SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Stopped;
 		}
 
 		private void buttonStart_Click(object sender, EventArgs e)

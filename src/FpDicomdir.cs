@@ -872,6 +872,48 @@ namespace LanraLor
 
 		protected void ImportPatient()
 			{
+			// As the file import: nothing is done while the database connection is in error.
+			DatasetDicomdir.Patient oPatient = explorerDicomdir.GetSelectedPatient();
+			if (AppGlobals.DatabaseConnection.HasError || oPatient == null)
+				return;
+
+			string sMessages = string.Empty;
+			DbFile.ImportStatus iWorst = DbFile.ImportStatus.Success;
+
+			// Each image of the patient (study, series, image) goes through DbFile.Import; the
+			// worst status decides the dialog shown at the end.
+			WAITING.ON(StringResources.GetString("IDS_STR_IMPORT_FILE"));
+			foreach (DatasetDicomdir.Study oStudy in oPatient.GetChildRows("PatientsStudies"))
+				foreach (DatasetDicomdir.Series oSeries in oStudy.GetChildRows("StudiesSerieses"))
+					foreach (DatasetDicomdir.Image oImage in oSeries.GetChildRows("SeriesesImages"))
+						{
+						string sMessage = StringResources.GetString("IDS_WARN_DIR_FILE") + " " + oImage.FullPath;
+						DbFile.ImportStatus iStatus = DbFile.ImportStatus.Warning;
+						// A file missing from the media is reported and the others are imported.
+						if (System.IO.File.Exists(oImage.FullPath))
+							{
+							DatasetFiles oDPC = new DatasetFiles();
+							DbFile oDbFn = new DbFile(oDPC.Files.NewFile(), oImage.FullPath);
+							iStatus = oDbFn.Import(false, ref sMessage);
+							}
+						if (iStatus > iWorst)
+							iWorst = iStatus;
+						sMessages += Environment.NewLine + sMessage;
+						}
+			WAITING.OFF();
+
+			switch (iWorst)
+				{
+				case DbFile.ImportStatus.Success:
+					INFO.SHOW(m_oParentForm, StringResources.GetTitledString("IDS_STR_IMPORT_SUCCESS") + sMessages);
+					break;
+				case DbFile.ImportStatus.Warning:
+					WARNING.SHOW(m_oParentForm, StringResources.GetTitledString("IDS_STR_IMPORT_WARNING") + sMessages);
+					break;
+				default:
+					ERROR.SHOW(m_oParentForm, StringResources.GetTitledString("IDS_STR_IMPORT_ERROR") + sMessages);
+					break;
+				}
 			}
 
 		protected void ExplorePatient()

@@ -386,14 +386,14 @@ namespace LanraLor
 		}
 
 		/// <summary>
-		/// Volume folders are "vol_" folders of the patient folder, temporary ones excepted. The
-		/// prefix is matched whatever its case.
+		/// Volume folders are "vol_" folders of the patient folder (AppConstants.VOLUME_SEARCHPATTERN),
+		/// temporary ones excepted.
 		/// </summary>
 		protected static bool IsVolumeDirectory(string sDir)
 		{
 			string sName = Path.GetFileName(sDir.TrimEnd(Path.DirectorySeparatorChar));
-			return sName.StartsWith(AppConstants.VOLUME_DIRNAMEHEADER, StringComparison.OrdinalIgnoreCase) &&
-				!sName.StartsWith(AppConstants.VOLUME_TEMPPATTERN, StringComparison.OrdinalIgnoreCase);
+			return sName.StartsWith(AppConstants.VOLUME_DIRNAMEHEADER, StringComparison.Ordinal) &&
+				!sName.StartsWith(AppConstants.VOLUME_TEMPPATTERN, StringComparison.Ordinal);
 		}
 
 		/// <summary>
@@ -432,7 +432,7 @@ namespace LanraLor
 
 					if (ShowVolumes)
 					{
-						foreach (string sDir in Directory.GetDirectories(sPath))
+						foreach (string sDir in Directory.GetDirectories(sPath, AppConstants.VOLUME_SEARCHPATTERN))
 						{
 							if (IsVolumeDirectory(sDir))
 								new ObVolume(m_oDatasetFiles.Volumes.NewVolume(), sDir);

@@ -4,7 +4,8 @@
 //  - Status is Running when something answers at the instance name ("host,port", "host\instance"
 //    or "host"; port 1433 by default), Stopped when nothing does, Paused when it is the stand-in's
 //    own replacement and that process is suspended; never a pending state.
-//  - Start/Stop run scripts/services.sh start/stop, Pause/Continue suspend/resume the process, and
+//  - Start/Stop run scripts/services.sh start/stop (Start refuses a running or paused one),
+//    Pause/Continue suspend/resume the process, and
 //    only for the stand-in's own replacement: the instance that services.sh recorded in
 //    <LANRALOR_HOME>/sqlserver.instance (with its pid in sqlserver.pid).
 //  - Connect/Databases/ExecuteImmediate work through a System.Data.SqlClient connection (SQL login:
@@ -121,6 +122,9 @@ namespace SQLDMO
 			string sServer = (Server as string) ?? m_sName;
 			if (!IsOwn(sServer))
 				throw new InvalidOperationException("[SQL-DMO]The service of " + sServer + " is not on this computer.");
+			// a running or paused service is not started again (a paused one is continued)
+			if (OwnPid(sServer) > 0)
+				throw new InvalidOperationException("[SQL-DMO]The service of " + sServer + " is already running.");
 			RunServices("start");
 			if (StartMode) Connect(sServer, Login, Password);
 		}
@@ -140,6 +144,8 @@ namespace SQLDMO
 			if (iPid <= 0)
 				throw new InvalidOperationException("[SQL-DMO]The service of " + m_sName + " cannot be paused from this computer.");
 			Signal(iPid, "STOP");
+			// the process is stopped once the kernel has handled the signal
+			for (int i = 0; i < 50 && !IsSuspended(iPid); i++) System.Threading.Thread.Sleep(20);
 		}
 
 		public void Continue()
@@ -148,6 +154,7 @@ namespace SQLDMO
 			if (iPid <= 0 || !IsSuspended(iPid))
 				throw new InvalidOperationException("[SQL-DMO]The service of " + m_sName + " is not paused.");
 			Signal(iPid, "CONT");
+			for (int i = 0; i < 50 && IsSuspended(iPid); i++) System.Threading.Thread.Sleep(20);
 		}
 
 		#region "The replacement"

@@ -136,6 +136,9 @@ namespace WrapEtiam
 			public StudyDesc(string sStudyInstanceUID)
 			{
 				this = new StudyDesc();
+				// Empty, not null, as the list's strings are (DcDicomServer reads the names).
+				PatientName = PatientID = PatientBirthDate = PatientSex = StudyID = StudyDate = StudyTime = string.Empty;
+				StudyDescription = AccessionNumber = ReferringPhysiciansName = NameOfPhysiciansReadingStudy = string.Empty;
 				StudyInstanceUID = sStudyInstanceUID;
 			}
 		}

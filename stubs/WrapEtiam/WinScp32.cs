@@ -19,6 +19,12 @@ namespace WrapEtiam
 		protected string m_sImportDirectory = string.Empty;
 		protected string m_sErrorMessage = string.Empty;
 
+		/// <summary> Reads the saved configuration, so a server set up earlier starts at launch. </summary>
+		public WinScp32()
+		{
+			Read();
+		}
+
 		/// <summary> Folder of the configuration, the process id and the log of storescp. </summary>
 		protected static string ConfigFolder
 		{
@@ -29,7 +35,8 @@ namespace WrapEtiam
 
 		protected static string PidFile { get { return Path.Combine(ConfigFolder, "storescp.pid"); } }
 
-		protected static string LogFile { get { return Path.Combine(ConfigFolder, "storescp.log"); } }
+		/// <summary> storescp's log, in the program's logfiles folder under the name the program trims. </summary>
+		protected static string LogFile { get { return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logfiles"), "WinScp-log.txt"); } }
 
 		public string AeTitle { get { return m_sAeTitle; } }
 
@@ -127,6 +134,7 @@ namespace WrapEtiam
 			{
 				Directory.CreateDirectory(m_sImportDirectory);
 				Directory.CreateDirectory(ConfigFolder);
+				Directory.CreateDirectory(Path.GetDirectoryName(LogFile));
 
 				// Run through /bin/sh so that storescp's messages go to its log file: it keeps
 				// running (and writing) after the program ends.

@@ -36,7 +36,9 @@ namespace LanraLor.Tests
 		/// </summary>
 		public static string MakeImage(string sPath, string sPatientId, string sPatientName, string sStudyUid, string sSeriesUid, string sSopUid, string sModality = "IO", params string[] aExtra)
 		{
+			// dump2dcm keeps the first of two lines with the same tag: the extra lines come first.
 			string sDump =
+				string.Join("", Array.ConvertAll(aExtra, s => s + "\n")) +
 				"(0002,0001) OB 00\\01\n" +
 				"(0002,0002) UI =SecondaryCaptureImageStorage\n" +
 				"(0002,0003) UI [" + sSopUid + "]\n" +
@@ -64,7 +66,6 @@ namespace LanraLor.Tests
 				"(0028,0101) US 8\n" +
 				"(0028,0102) US 7\n" +
 				"(0028,0103) US 0\n" +
-				string.Join("", Array.ConvertAll(aExtra, s => s + "\n")) +
 				"(7fe0,0010) OB " + string.Join("\\", new string[64].Select((s, i) => (i * 4).ToString("x2"))) + "\n";
 			string sDumpFile = sPath + ".dump";
 			File.WriteAllText(sDumpFile, sDump);

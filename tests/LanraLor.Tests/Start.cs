@@ -23,6 +23,9 @@ namespace LanraLor.Tests
 				{
 					Ui.WithDialogs(null, () =>
 					{
+						// The start command runs the program from its build folder: FormMain looks
+						// for the storage daemon relative to its working folder.
+						Environment.CurrentDirectory = ProgramDirectory;
 						g_oMain = new FormMain();
 						// Program.Main runs from the program's build folder; under the test host
 						// Application.StartupPath is the test runner's folder instead.
@@ -35,10 +38,21 @@ namespace LanraLor.Tests
 			}
 		}
 
-		/// <summary>The folder of the program's build (LanraLor.exe).</summary>
+		/// <summary>
+		/// The folder of the program's build (src/bin/&lt;configuration&gt;/net48, where the start
+		/// command runs it and scripts/hosts.sh puts the storage daemon), found from this source
+		/// file: the test host runs a shadow copy of LanraLor.exe from elsewhere.
+		/// </summary>
 		public static string ProgramDirectory
 		{
-			get { return System.IO.Path.GetDirectoryName(typeof(FormMain).Assembly.Location); }
+			get { return BuildDirectory(); }
+		}
+
+		static string BuildDirectory([System.Runtime.CompilerServices.CallerFilePath] string sSource = "")
+		{
+			string sTests = System.IO.Path.GetDirectoryName(new Uri(typeof(Start).Assembly.CodeBase).LocalPath);
+			string sConfiguration = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(sTests));
+			return System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(sSource), "..", "..", "src", "bin", sConfiguration, "net48"));
 		}
 
 		/// <summary>A field of the program's code, found up the class chain.</summary>

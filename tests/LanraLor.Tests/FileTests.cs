@@ -1,0 +1,264 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using WrapTrophyWindows;
+using Xunit;
+
+namespace LanraLor.Tests
+{
+	/// <summary>
+	/// Issue 11: the patient files panel (job 11), File > DICOM Import > File (job 17), the
+	/// automatic transfer of a saved image (job 18); and ObFile on a DICOM file (issue 6).
+	/// </summary>
+	public class FileTests
+	{
+		/// <summary>A new image for a new patient ID; returns its path.</summary>
+		static string NewImage(string sId, string sName, string sFileName = "in.dcm", params string[] aExtra)
+		{
+			string sUid = "1.2.3.4.1" + Dicom.Unique();
+			return Dicom.MakeImage(Path.Combine(Dicom.NewFolder("file"), sFileName), sId, sName, sUid + ".1", sUid + ".2", sUid + ".3", "IO", aExtra);
+		}
+
+		/// <summary>The data folder of the patient with this ID, or null when there is none.</summary>
+		static string PatientFolder(string sId)
+		{
+			ObPatient oPatient = DbPatient.Find(AppGlobals.SqlAdapterPatients, new DatasetPatients(), sId);
+			return (oPatient == null) ? null : DbPatient.PatientDataPath(oPatient);
+		}
+
+		/// <summary>Imports a file as the File menu's import does (the result box answered).</summary>
+		static void Import(string sPath)
+		{
+			FormMain oMain = Start.Main;
+			Ui.WithDialogs(null, () => Start.Call(oMain, "ImportFile", sPath, false));
+		}
+
+		/// <summary>
+		/// Lists the patient in the patients panel (ID filter), selects it and explores it: the
+		/// patient's node is selected in the folder tree. Returns the panel shown then.
+		/// </summary>
+		static FpFile ExplorePatient(string sId)
+		{
+			FormMain oMain = Start.Main;
+			Ui.WithDialogs(null, () =>
+			{
+				Start.Call(oMain, "flatButtonPatient_Click", null, EventArgs.Empty);
+				FpPatient oPanel = Start.Field<FpPatient>(oMain, "m_oFpPatient");
+				Start.Field<TextBox>(oPanel, "textBoxIDSelect").Text = sId;
+				oPanel.LoadPatients();
+				DataExplorerPatient oExplorer = Start.Field<DataExplorerPatient>(oPanel, "explorerPatient");
+				ListViewItem oItem = oExplorer.Items.Cast<ListViewItem>().Single(i => ((DatasetPatients.Patient)((DataExplorerPatientItem)i.Tag).DataRow).ID == sId);
+				oItem.Selected = true;
+				Start.Call(oPanel, "flatButtonExplore_Click", null, EventArgs.Empty);
+			});
+			return Ui.Run(() => Start.Field<PatientControls.FormPanel>(oMain, "m_oFpCurrent") as FpFile);
+		}
+
+		static DatasetFiles.File[] ListedFiles(FpFile oPanel)
+		{
+			return Ui.Run(() => Start.Field<DataListViewFile>(oPanel, "listViewFile").Items.Cast<ListViewItem>()
+				.Select(i => (DatasetFiles.File)((PatientControls.DataListViewItem)i.Tag).DataRow).ToArray());
+		}
+
+		[Fact]
+		public void DicomFileImportCreatesPatient()
+		{
+			string sId = "I" + Dicom.Unique();
+			string sSource = NewImage(sId, "Import^Jane^M");
+			FormMain oMain = Start.Main;
+			OpenFileDialog oFile = Start.Field<OpenFileDialog>(oMain, "m_oOpenFileDialog");
+
+			Ui.WithDialogs(f =>
+			{
+				if (f.GetType().Name != "DialogForm") return false;
+				Start.Field<ComboBox>(oFile, "fileNameComboBox").Text = sSource;
+				Start.Field<Button>(oFile, "openSaveButton").PerformClick();
+				return true;
+			}, () => Start.Click(oMain, "menuItemDicomFileImport"));
+
+			ObPatient oPatient = DbPatient.Find(AppGlobals.SqlAdapterPatients, new DatasetPatients(), sId);
+			Assert.NotNull(oPatient);
+			Assert.Equal("Import", oPatient.DataRow.LastName);
+			Assert.Equal("Jane", oPatient.DataRow.FirstName);
+			string sCopy = Path.Combine(DbPatient.PatientDataPath(oPatient), "TD1.io");
+			Assert.Equal(File.ReadAllBytes(sSource), File.ReadAllBytes(sCopy));
+			Assert.True(File.Exists(sSource));
+			Assert.Contains(StringResources.GetString("IDS_STR_IMPORT_SUCCESS"), Ui.Messages.Last());
+			Assert.Contains("TD1.io", Ui.Messages.Last());
+		}
+
+		[Fact]
+		public void ImportedSliceIsListedAsVolume()
+		{
+			// A CT slice made by this program goes to the patient's volume folder of its series.
+			string sId = "V" + Dicom.Unique();
+			string sUid = AppConstants.LANRALOR_ROOT + "1" + Dicom.Unique();
+			Import(Dicom.MakeImage(Path.Combine(Dicom.NewFolder("file"), "slice.dcm"), sId, "Volume^Slice", sUid + ".1", sUid + ".2", sUid + ".3", "CT",
+				"(0002,0002) UI =CTImageStorage", "(0008,0016) UI =CTImageStorage"));
+
+			FpFile oPanel = ExplorePatient(sId);
+
+			DatasetFiles.Volume oVolume = Ui.Run(() => Start.Field<DataListViewVolume>(oPanel, "listViewVolume").Items.Cast<ListViewItem>()
+				.Select(i => (DatasetFiles.Volume)((PatientControls.DataListViewItem)i.Tag).DataRow).Single());
+			Assert.Equal(Path.Combine(PatientFolder(sId), "vol_" + (sUid + ".2").Replace('.', '_')), oVolume.DirectoryPath);
+			Assert.Equal(1, oVolume.NumberOfFrames);
+		}
+
+		[Fact]
+		public void DicomFileImportRefusesOtherFilesAndDicomdir()
+		{
+			string sDir = Dicom.NewFolder("dicomdir");
+			Dicom.MakeImage(Path.Combine(sDir, "IMG1"), "R" + Dicom.Unique(), "Refused^Dir", "1.2.3.5.1", "1.2.3.5.2", "1.2.3.5.3", "IO", "(0008,0030) TM [120000]");
+			string sDicomdir = Path.Combine(sDir, "DICOMDIR");
+			Dicom.Run("dcmmkdir", "+id \"" + sDir + "\" +D \"" + sDicomdir + "\" IMG1");
+			// Refused by its content, not by its name.
+			string sRenamed = Path.Combine(sDir, "dir.dcm");
+			File.Copy(sDicomdir, sRenamed);
+			string sText = Path.Combine(sDir, "note.dcm");
+			File.WriteAllText(sText, "not a DICOM file");
+
+			foreach (string sPath in new string[] { sText, sDicomdir, sRenamed })
+			{
+				Import(sPath);
+				Assert.Equal(StringResources.GetTitledString("IDS_STR_IMPORT_ERROR") + Environment.NewLine + StringResources.GetString("IDS_ERR_DC_FILE_NOTVALID"), Assert.Single(Ui.Messages));
+			}
+		}
+
+		[Fact]
+		public void FilesPanelReadsDicomHeader()
+		{
+			string sId = "H" + Dicom.Unique();
+			Import(NewImage(sId, "Header^Read"));
+			FpFile oPanel = ExplorePatient(sId);
+			string sRich = NewImage(sId, "Header^Read", "rich.dcm",
+				"(0002,0016) AE [SOURCE_AE]",
+				"(0008,0022) DA [20250314]",
+				"(0008,0032) TM [101530]",
+				"(0018,8150) DS [250000]",
+				"(0020,4000) LT [first note]",
+				"(0028,1050) DS [40\\80]");
+			File.Copy(sRich, Path.Combine(PatientFolder(sId), "rich.dcm"));
+
+			Ui.WithDialogs(null, () => Start.Click(oPanel, "menuItemRefresh"));
+
+			DatasetFiles.File oFile = ListedFiles(oPanel).Single(f => f.FileName == "rich.dcm");
+			Assert.True(oFile.IsDicom);
+			Assert.Equal(StringResources.GetString("IDS_STR_IMG_IO"), oFile.FileType);
+			Assert.Equal("1.2.840.10008.1.2.1", oFile.TransferSyntaxUID);
+			Assert.Equal("SOURCE_AE", oFile.SourceAETitle);
+			Assert.Equal(sId, oFile.PatientID);
+			Assert.Equal("Read", oFile.PatientFirstName);
+			Assert.Equal(new DateTime(2025, 3, 14, 10, 15, 30), oFile.AcquisitionDate);
+			Assert.Equal(250.0, oFile.ExposureTime);
+			Assert.Equal("first note", oFile.Comments);
+			Assert.Equal(40.0, oFile.WindowCenter);
+			Assert.Equal(8, oFile.Rows);
+			Assert.Equal(1, oFile.NumberOfFrames);
+		}
+
+		/// <summary>
+		/// The imaging program's notice of a saved image, delivered to the main window's WndProc as
+		/// the window receives it (such a window message can't arrive on this platform).
+		/// </summary>
+		static void SendSavedNotice(FormMain oMain, string sDir, string sFileName)
+		{
+			DLLInterface.STWImgInfo oInfo = new DLLInterface.STWImgInfo();
+			oInfo.pcPatientDir = sDir;
+			oInfo.pcFileName = sFileName;
+			IntPtr pInfo = Marshal.AllocHGlobal(Marshal.SizeOf(oInfo));
+			try
+			{
+				Marshal.StructureToPtr(oInfo, pInfo, false);
+				Message m = Message.Create(oMain.Handle, DLLInterface.WM_PRIVATE_SAVE, pInfo, IntPtr.Zero);
+				Start.Call(oMain, "WndProc", m);
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(pInfo);
+			}
+		}
+
+		[Fact]
+		public void SavedImageNoticeSendsToDistributionServers()
+		{
+			FormMain oMain = Start.Main;
+			// The storage daemon is looked for, and started, from the program's working folder.
+			Assert.True(AppGlobals.StorageAvailable, "storage daemon not found: " + Path.GetFullPath(AppGlobals.StorageDaemon));
+
+			string sId = "T" + Dicom.Unique();
+			string sAe = "DIST" + sId.Substring(sId.Length - 10);
+			Import(NewImage(sId, "Transfer^Auto"));
+			string sFolder = PatientFolder(sId);
+			FpFile oPanel = ExplorePatient(sId);
+			// Saved by the imaging program under its intermediate name.
+			Dicom.MakeImage(Path.Combine(sFolder, "N1.iofp"), sId, "Transfer^Auto", "1.2.3.6.1", "1.2.3.6.2", "1.2.3.6.3");
+
+			DatasetDicomServers oServers = new DatasetDicomServers();
+			DatasetDicomServers.DicomServer oServer = oServers.DicomServers.NewDicomServer();
+			oServer.PrimaryKey = Guid.NewGuid();
+			oServer.UserName = "Distribution " + sId;
+			oServer.CallingAeTitle = "LANRALOR";
+			oServer.CalledAeTitle = sAe;
+			oServer.CalledIpAddress = "127.0.0.1";
+			oServer.CalledPortNumber = 11112;
+			oServer.Enabled = true;
+			oServer.DistributionServer = true;
+			oServer.CreateDate = oServer.UpdateDate = DateTime.Now;
+			oServers.DicomServers.Rows.Add(oServer);
+			bool bAutomatic = AppGlobals.AutomaticTransfer;
+			string sRequest = null;
+			string[] aRequests = new string[0];
+			try
+			{
+				Ui.Run(() => AppGlobals.SqlAdapterDicomServers.Update(oServers));
+				AppGlobals.AutomaticTransfer = true;
+				Ui.WithDialogs(null, () => SendSavedNotice(oMain, sFolder, "N1.iofp"));
+				Assert.Empty(Ui.Messages);
+
+				string sSaved = Path.Combine(sFolder, "N1.io");
+				Assert.True(File.Exists(sSaved));
+				// One request per distribution server.
+				aRequests = Directory.GetFiles(XmlTransfer.RequestDirectory, "*.xml").Where(f => File.ReadAllText(f).Contains(sSaved)).ToArray();
+				sRequest = aRequests.SingleOrDefault(f => File.ReadAllText(f).Contains(sAe));
+				Assert.NotNull(sRequest);
+				System.Xml.XmlDocument oXml = new System.Xml.XmlDocument();
+				oXml.Load(sRequest);
+				Assert.Equal("127.0.0.1", oXml.SelectSingleNode("/TransferRequest/Server/@CalledIpAddress").Value);
+				Assert.Equal(sSaved, oXml.SelectSingleNode("/TransferRequest/File/@Path").Value);
+				Assert.Equal("1.2.3.6.3", oXml.SelectSingleNode("/TransferRequest/File/@SOPInstanceUID").Value);
+
+				// The daemon the program started notes the request (it polls every second).
+				string sLog = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(AppGlobals.StorageDaemon)), "KDServices.log");
+				string sName = Path.GetFileName(sRequest);
+				for (int i = 0; i < 30 && !File.ReadAllText(sLog).Contains(sName); i++)
+					Thread.Sleep(100);
+				Assert.Contains(sName, File.ReadAllText(sLog));
+
+				// The panel shows this patient: it lists the saved image too.
+				Assert.Contains(ListedFiles(oPanel), f => f.FilePath == sSaved);
+			}
+			finally
+			{
+				AppGlobals.AutomaticTransfer = bAutomatic;
+				foreach (string f in aRequests) File.Delete(f);
+				Ui.Run(() => { oServer.Delete(); AppGlobals.SqlAdapterDicomServers.Update(oServers); });
+			}
+		}
+
+		[Fact]
+		public void PatientNodeRaisesFilesPanelListingImportedFile()
+		{
+			string sId = "F" + Dicom.Unique();
+			Import(NewImage(sId, "Files^Panel"));
+
+			FpFile oPanel = ExplorePatient(sId);
+
+			Assert.NotNull(oPanel);
+			Assert.Contains(sId, Ui.Run(() => oPanel.Title));
+			Assert.Contains(ListedFiles(oPanel), f => f.FilePath == Path.Combine(PatientFolder(sId), "TD1.io"));
+		}
+	}
+}
