@@ -26,8 +26,6 @@ namespace LanraLor
 		private PatientControls.ListViewColumn columnFileID;
 		private PatientControls.FlatButton flatButtonImport;
 		private PatientControls.FlatButton flatButtonSelectAll;
-		private PatientControls.FlatButton flatButtonExit;
-		private PatientControls.Separator separator1;
 		private PatientControls.ControlGroup controlGroupDatabase;
 		private PatientControls.ControlGroup controlGroupImage;
 		private PatientControls.MenuGroup menuGroupDatabase;
@@ -136,13 +134,7 @@ namespace LanraLor
 			// 
 			this.flatButtonImport = NewFlatButton("flatButtonImport", "Import", "Import the selected images into the database", new EventHandler(this.menuItemImport_Click));
 			this.flatButtonSelectAll = NewFlatButton("flatButtonSelectAll", "Select all", "Select every image", new EventHandler(this.menuItemSelectAll_Click));
-			this.flatButtonExit = NewFlatButton("flatButtonExit", "Exit", "Exit", new EventHandler(this.flatButtonExit_Click));
-			this.separator1 = new PatientControls.Separator();
-			this.separator1.Dock = DockStyle.Left;
-			this.separator1.Width = 6;
 			this.m_oToolbar.Controls.AddRange(new Control[] {
-				this.flatButtonExit,
-				this.separator1,
 				this.flatButtonSelectAll,
 				this.flatButtonImport });
 			this.controlGroupImage.SetGroup(this.flatButtonImport, true);
@@ -233,11 +225,6 @@ namespace LanraLor
 				oItem.Selected = true;
 			listViewFile.EndUpdate();
 			UpdateDisplay();
-		}
-
-		private void flatButtonExit_Click(object sender, EventArgs e)
-		{
-			m_oParentForm.Exit();
 		}
 
 		private void menuItemImages_Popup(object sender, EventArgs e)

@@ -45,9 +45,7 @@ namespace LanraLor
 		public PatientControls.FlatButton flatButtonVolDataDump;
 		public PatientControls.FlatButton flatButtonVolDataSend;
 		private PatientControls.FlatButton flatButtonRefresh;
-		private PatientControls.FlatButton flatButtonExit;
 		private PatientControls.Separator separator1;
-		private PatientControls.Separator separator2;
 		private PatientControls.ControlGroup controlGroupFile;
 		private PatientControls.ControlGroup controlGroupVolume;
 		private PatientControls.MenuGroup menuGroupFile;
@@ -240,17 +238,11 @@ namespace LanraLor
 			this.flatButtonVolDataDump = NewFlatButton("flatButtonVolDataDump", "Vol. data", "Show the data of the selected volume", new EventHandler(this.menuItemVolDataDump_Click));
 			this.flatButtonVolDataSend = NewFlatButton("flatButtonVolDataSend", "Vol. send", "Send the selected volume to the distribution servers", new EventHandler(this.menuItemVolDataSend_Click));
 			this.flatButtonRefresh = NewFlatButton("flatButtonRefresh", "Refresh", "Read the patient's folder again", new EventHandler(this.menuItemRefresh_Click));
-			this.flatButtonExit = NewFlatButton("flatButtonExit", "Exit", "Exit", new EventHandler(this.flatButtonExit_Click));
 			this.separator1 = new PatientControls.Separator();
 			this.separator1.Dock = DockStyle.Left;
 			this.separator1.Width = 6;
-			this.separator2 = new PatientControls.Separator();
-			this.separator2.Dock = DockStyle.Left;
-			this.separator2.Width = 6;
 			// Docked left: the control added last is the leftmost.
 			this.m_oToolbar.Controls.AddRange(new Control[] {
-				this.flatButtonExit,
-				this.separator2,
 				this.flatButtonRefresh,
 				this.flatButtonVolDataSend,
 				this.flatButtonVolDataDump,
@@ -562,11 +554,6 @@ namespace LanraLor
 		private void menuItemRefresh_Click(object sender, EventArgs e)
 		{
 			LoadData();
-		}
-
-		private void flatButtonExit_Click(object sender, EventArgs e)
-		{
-			m_oParentForm.Exit();
 		}
 
 		private void menuItemFiles_Popup(object sender, EventArgs e)

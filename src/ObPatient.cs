@@ -362,7 +362,8 @@ namespace LanraLor
     {
       ArrayList aRows = new ArrayList();
       DatasetPatients ds = Dataset;
-      if(ds != null)
+      // A row already removed from its table (a deletion the adapter accepted) has no key left.
+      if(ds != null && m_oPatient.RowState != DataRowState.Detached)
       {
         DataRowVersion version = (m_oPatient.RowState == DataRowState.Deleted) ? DataRowVersion.Original : DataRowVersion.Default;
         object oKey = m_oPatient[ds.Patients.PrimaryKeyColumn, version];

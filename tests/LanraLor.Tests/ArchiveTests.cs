@@ -142,6 +142,11 @@ namespace LanraLor.Tests
 		}
 	}
 
+	/// <summary>
+	/// Jobs 14 and 15 from the program's own panel and menus; the queries also stand for the
+	/// wrapper's tests of DcDicomServer.FillDataset (patients, studies, instances) and MoveStudy
+	/// (to the store server and to a second storescp).
+	/// </summary>
 	public class ArchiveTests : IClassFixture<ArchiveFixture>
 	{
 		readonly ArchiveFixture F;
@@ -179,7 +184,7 @@ namespace LanraLor.Tests
 			});
 		}
 
-		/// <summary>The patient of that ID once it is in the database with n files in its folder, else null.</summary>
+		/// <summary>The image files of the patient of that ID once it is in the database with n of them, else null.</summary>
 		static string[] WaitForImport(string sPatientId, int nFiles)
 		{
 			for (int i = 0; i < 150; i++)

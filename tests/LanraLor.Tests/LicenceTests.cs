@@ -65,6 +65,7 @@ namespace LanraLor.Tests
 					if (!(oForm is FormLicense_TR)) return false;
 					Button oValidate = Ui.Find<Button>(oForm, "buttonValidate");
 					// Empty required fields: refused with a warning, the form stays open.
+					Ui.Find<Control>(oForm, "textBoxDentist").Text = string.Empty;
 					oValidate.PerformClick();
 					bRefused = oForm.Visible && Ui.Messages.Count == 1;
 					foreach (string s in new[] { "textBoxDentist", "textBoxAddress", "textBoxPhone", "textBoxVendor" })

@@ -30,6 +30,8 @@ namespace LanraLor.Tests
 
 		static T Control<T>(object fp, string sName) { return Start.Field<T>(fp, sName); }
 
+		static Exception g_oFormError;
+
 		/// <summary>Answers FormPatient: fills it, clicks OK, and cancels it when it stays open.</summary>
 		static Func<Form, bool> PatientForm(Action<FormPatient> oFill)
 		{
@@ -37,11 +39,23 @@ namespace LanraLor.Tests
 			{
 				FormPatient oForm = f as FormPatient;
 				if (oForm == null) return false;
-				oFill(oForm);
-				Ui.Find<Button>(oForm, "buttonValidate").PerformClick();
+				try
+				{
+					oFill(oForm);
+					Ui.Find<Button>(oForm, "buttonValidate").PerformClick();
+				}
+				catch (Exception e) { g_oFormError = e; }
 				if (oForm.DialogResult != DialogResult.OK) Ui.Find<Button>(oForm, "buttonCancel").PerformClick();
 				return true;
 			};
+		}
+
+		/// <summary>Runs a panel action that opens FormPatient, answered by oFill.</summary>
+		static void WithPatientForm(Action<FormPatient> oFill, Action oAction)
+		{
+			g_oFormError = null;
+			Ui.WithDialogs(PatientForm(oFill), oAction);
+			if (g_oFormError != null) throw new Exception("in FormPatient: " + g_oFormError.Message, g_oFormError);
 		}
 
 		static void Text(Form f, string sBox, string sText) { Ui.Find<TextBox>(f, sBox).Text = sText; }
@@ -49,7 +63,7 @@ namespace LanraLor.Tests
 		/// <summary>Creates a patient through the panel (Create button) and returns its row.</summary>
 		static DatasetPatients.Patient Create(FpPatient fp, string sID, string sLastName, Action<FormPatient> oMore = null)
 		{
-			Ui.WithDialogs(PatientForm(f =>
+			WithPatientForm((f =>
 			{
 				Text(f, "textBoxID", sID);
 				Text(f, "textBoxLastName", sLastName);
@@ -140,7 +154,6 @@ namespace LanraLor.Tests
 		static int ItemCount(object fp) { return Ui.Run(() => Explorer(fp).Items.Count); }
 
 		static string TwLog() { string s = Path.Combine(AppImaging.Path, "TW.log"); return File.Exists(s) ? File.ReadAllText(s) : string.Empty; }
-		static void T(string s) { File.AppendAllText("/tmp/h10/dbg.txt", DateTime.Now.ToString("HH:mm:ss ") + s + "\n"); }
 		#endregion
 
 		/// <summary>Job 4: the list, all or filtered (Enter in a filter box), quick find, preview with photo and alerts.</summary>
@@ -240,7 +253,7 @@ namespace LanraLor.Tests
 			Create(fp, sID, "Before", f => Add(f, "textBoxOtherID", "buttonAddOtherID", "OLD"));
 			Select(fp, sID);
 			string sShown = null;
-			Ui.WithDialogs(PatientForm(f =>
+			WithPatientForm((f =>
 			{
 				sShown = Ui.Find<TextBox>(f, "textBoxLastName").Text + "/" + Ui.Find<ListBox>(f, "listBoxOtherIDs").Items.Count;
 				Text(f, "textBoxLastName", "After");
@@ -340,23 +353,19 @@ namespace LanraLor.Tests
 			Remove(fp, "Left");
 			Assert.All(a, s => Assert.Null(Row(fp, s)));
 
-			T("removed");
 			FpDeletedPatient fpDel = Deleted();
-			T("deleted raised");
 			try
 			{
 				Assert.All(a, s => Assert.Equal("Left", Row(fpDel, s).DeleteReason));
 				// edit
 				Select(fpDel, a[0]);
-				Ui.WithDialogs(PatientForm(f => { Assert.True(Ui.Find<GroupBox>(f, "groupBoxDeleteInfo").Visible); Text(f, "textBoxDeleteReason", "Duplicate"); }),
+				WithPatientForm((f => { Ui.Find<TabControl>(f, "tabControlMain").SelectedIndex = 3; Assert.True(Ui.Find<GroupBox>(f, "groupBoxDeleteInfo").Visible); Text(f, "textBoxDeleteReason", "Duplicate"); }),
 					() => Start.Call(fpDel, "flatButtonEdit_Click", null, EventArgs.Empty));
 				Assert.Empty(Ui.Messages);
-				T("edited");
 				// restore
 				Select(fpDel, a[1]);
 				Ui.WithDialogs(null, () => Start.Call(fpDel, "flatButtonRestore_Click", null, EventArgs.Empty));
 				Assert.Null(Row(fpDel, a[1]));
-				T("restored");
 				// delete for good: asked twice
 				Select(fpDel, a[2]);
 				Ui.WithDialogs(null, () => Start.Call(fpDel, "flatButtonDelete_Click", null, EventArgs.Empty));
@@ -407,10 +416,43 @@ namespace LanraLor.Tests
 			Assert.Equal(new[] { string.Format(StringResources.GetString("IDS_ERR_APP_PATIENTDIR"), sFolder) }, Ui.Messages);
 			Assert.DoesNotContain("/ID=" + sID, TwLog());
 
-			Ui.WithDialogs(PatientForm(f => Text(f, "textBoxFirstName", "Back")), () => Start.Call(fp, "flatButtonEdit_Click", null, EventArgs.Empty));
+			WithPatientForm((f => Text(f, "textBoxFirstName", "Back")), () => Start.Call(fp, "flatButtonEdit_Click", null, EventArgs.Empty));
 			Assert.Equal(new[] { string.Format(StringResources.GetString("IDS_CONF_DB_DATAPATH_NOTFOUND"), sFolder) }, Ui.Messages);
 			Assert.True(Directory.Exists(sFolder));
 			Assert.Equal("Back", Row(fp, sID).FirstName);
+		}
+
+		/// <summary>
+		/// Manual data folder that already exists: declining it undoes the insert already made,
+		/// the dialog stays open, and accepting it on the next OK creates the patient there.
+		/// </summary>
+		[Fact]
+		public void Create_ExistingManualFolderDeclinedThenAccepted()
+		{
+			FpPatient fp = Patients();
+			string u = Dicom.Unique();
+			string sID = "MP" + u;
+			Directory.CreateDirectory(Path.Combine(AppGlobals.DatabaseRootDataPath, "Shared" + u));
+			AppGlobals.DatabaseConnection.ManualPath = true;
+			int nFirst = -1;
+			try
+			{
+				WithPatientForm(f =>
+				{
+					Text(f, "textBoxID", sID); Text(f, "textBoxLastName", "Manual"); Text(f, "textBoxDataPath", "\\Shared" + u + "\\");
+					Ui.Answer = "buttonCancel";
+					Ui.Find<Button>(f, "buttonValidate").PerformClick();
+					Ui.Answer = null;
+					Assert.Equal(DialogResult.None, f.DialogResult);
+					nFirst = DbPatient.Count(AppGlobals.DatabaseConnection.SqlConnection, sID);
+				}, () => Start.Call(fp, "flatButtonCreate_Click", null, EventArgs.Empty));
+			}
+			finally { AppGlobals.DatabaseConnection.ManualPath = false; }
+			string sAsk = string.Format(StringResources.GetString("IDS_CONF_DB_DATAPATH_EXISTS"), Path.Combine(AppGlobals.DatabaseRootDataPath, "Shared" + u));
+			Assert.Equal(new[] { sAsk, sAsk }, Ui.Messages);
+			Assert.Equal(0, nFirst);
+			Assert.Equal(1, Count(sID));
+			Assert.Equal("Shared" + u, Row(fp, sID).DataDirectory);
 		}
 	}
 }
