@@ -63,12 +63,12 @@ namespace LanraLor.Tests
 		/// <summary>Creates a patient through the panel (Create button) and returns its row.</summary>
 		static DatasetPatients.Patient Create(FpPatient fp, string sID, string sLastName, Action<FormPatient> oMore = null)
 		{
-			WithPatientForm((f =>
+			WithPatientForm(f =>
 			{
 				Text(f, "textBoxID", sID);
 				Text(f, "textBoxLastName", sLastName);
 				if (oMore != null) oMore(f);
-			}), () => Start.Call(fp, "flatButtonCreate_Click", null, EventArgs.Empty));
+			}, () => Start.Call(fp, "flatButtonCreate_Click", null, EventArgs.Empty));
 			return Row(fp, sID);
 		}
 
@@ -253,12 +253,12 @@ namespace LanraLor.Tests
 			Create(fp, sID, "Before", f => Add(f, "textBoxOtherID", "buttonAddOtherID", "OLD"));
 			Select(fp, sID);
 			string sShown = null;
-			WithPatientForm((f =>
+			WithPatientForm(f =>
 			{
 				sShown = Ui.Find<TextBox>(f, "textBoxLastName").Text + "/" + Ui.Find<ListBox>(f, "listBoxOtherIDs").Items.Count;
 				Text(f, "textBoxLastName", "After");
 				Add(f, "textBoxOtherID", "buttonAddOtherID", "NEW");
-			}), () => Start.Call(fp, "flatButtonEdit_Click", null, EventArgs.Empty));
+			}, () => Start.Call(fp, "flatButtonEdit_Click", null, EventArgs.Empty));
 			Assert.Empty(Ui.Messages);
 			Assert.Equal("Before/1", sShown);
 			DataExplorerPatientItem oItem = Ui.Run(() => (DataExplorerPatientItem)Explorer(fp).GetSelectedItem());
@@ -359,7 +359,7 @@ namespace LanraLor.Tests
 				Assert.All(a, s => Assert.Equal("Left", Row(fpDel, s).DeleteReason));
 				// edit
 				Select(fpDel, a[0]);
-				WithPatientForm((f => { Ui.Find<TabControl>(f, "tabControlMain").SelectedIndex = 3; Assert.True(Ui.Find<GroupBox>(f, "groupBoxDeleteInfo").Visible); Text(f, "textBoxDeleteReason", "Duplicate"); }),
+				WithPatientForm(f => { Ui.Find<TabControl>(f, "tabControlMain").SelectedIndex = 3; Assert.True(Ui.Find<GroupBox>(f, "groupBoxDeleteInfo").Visible); Text(f, "textBoxDeleteReason", "Duplicate"); },
 					() => Start.Call(fpDel, "flatButtonEdit_Click", null, EventArgs.Empty));
 				Assert.Empty(Ui.Messages);
 				// restore
@@ -416,7 +416,7 @@ namespace LanraLor.Tests
 			Assert.Equal(new[] { string.Format(StringResources.GetString("IDS_ERR_APP_PATIENTDIR"), sFolder) }, Ui.Messages);
 			Assert.DoesNotContain("/ID=" + sID, TwLog());
 
-			WithPatientForm((f => Text(f, "textBoxFirstName", "Back")), () => Start.Call(fp, "flatButtonEdit_Click", null, EventArgs.Empty));
+			WithPatientForm(f => Text(f, "textBoxFirstName", "Back"), () => Start.Call(fp, "flatButtonEdit_Click", null, EventArgs.Empty));
 			Assert.Equal(new[] { string.Format(StringResources.GetString("IDS_CONF_DB_DATAPATH_NOTFOUND"), sFolder) }, Ui.Messages);
 			Assert.True(Directory.Exists(sFolder));
 			Assert.Equal("Back", Row(fp, sID).FirstName);
