@@ -130,7 +130,7 @@ namespace LanraLor.Tests
 
 		public void Dispose()
 		{
-			try { if (!m_oProcess.HasExited) { m_oProcess.Kill(); m_oProcess.WaitForExit(); } } catch (InvalidOperationException) { }
+			try { if (!m_oProcess.HasExited) { m_oProcess.Kill(); m_oProcess.WaitForExit(5000); } } catch (InvalidOperationException) { }
 		}
 	}
 }
