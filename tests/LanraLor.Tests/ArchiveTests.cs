@@ -74,7 +74,7 @@ namespace LanraLor.Tests
 			File.WriteAllText(sConfig, "NetworkTCPPort = " + iPort + "\nMaxPDUSize = 16384\nMaxAssociations = 16\n" +
 				"HostTable BEGIN\nstore = (" + StoreAe + ", 127.0.0.1, " + StorePort + ")\nfwd = (" + ForwardAe + ", 127.0.0.1, " + iForward + ")\nHostTable END\n" +
 				"VendorTable BEGIN\nVendorTable END\nAETable BEGIN\nARCHIVE " + sDb + " RW (200, 1024mb) ANY\nAETable END\n");
-			Archive = new Peer("dcmqrscp", "--single-process -c \"" + sConfig + "\"", iPort);
+			Archive = new Peer("dcmqrscp", "-c \"" + sConfig + "\"", iPort);
 			Forward = new Peer("storescp", "-aet " + ForwardAe + " -od \"" + ForwardDir + "\" " + iForward, iForward);
 			for (int i = 1; i <= 3; i++)
 			{
