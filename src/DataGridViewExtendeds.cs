@@ -6,8 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using static LanraLor.DatasetFiles;
-using static LanraLor.DatasetImportLogs;
 
 using PatientControls;
 

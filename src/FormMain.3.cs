@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using System.Timers;
 using Microsoft.Win32;
 using PatientControls;
-using static LanraLor.DatasetPatients;
-using static LanraLor.DatasetDicomdir;
 using WrapTrophyWindows;
 using WrapWin32API;
 using WrapEtiam;
