@@ -204,6 +204,7 @@ namespace LanraLor
             m_oWatcher.Stop();
 
             m_oLocalServer.Control();
+            m_oWatcher.WatchingDirectory = m_oLocalServer.ImportDirectory;
             
             if( m_oLocalServer.IsRunning )
                 m_oWatcher.Start();

@@ -138,6 +138,7 @@ namespace LanraLor
 			// 
 			// panelButtons
 			// 
+			this.panelButtons.Size = new Size(756, 36);
 			this.labelFile.Location = new Point(8, 10);
 			this.labelFile.Size = new Size(480, 18);
 			this.labelFile.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -168,7 +169,6 @@ namespace LanraLor
 			this.panelButtons.Controls.Add(this.buttonRefresh);
 			this.panelButtons.Controls.Add(this.buttonClose);
 			this.panelButtons.Dock = DockStyle.Bottom;
-			this.panelButtons.Height = 36;
 			this.panelButtons.Name = "panelButtons";
 			// 
 			// FormImportLog

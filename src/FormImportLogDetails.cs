@@ -84,9 +84,9 @@ namespace LanraLor
 			// 
 			// panelButtons
 			// 
+			this.panelButtons.Size = new Size(484, 36);
 			this.panelButtons.Controls.Add(this.buttonClose);
 			this.panelButtons.Dock = DockStyle.Bottom;
-			this.panelButtons.Height = 36;
 			this.panelButtons.Name = "panelButtons";
 			// 
 			// FormImportLogDetails

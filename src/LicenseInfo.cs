@@ -7,7 +7,7 @@ namespace LanraLor
 	/// <summary>
 	/// Licence state of the program: errors and warnings to show at start, the title text, the
 	/// features it enables and the periodic validation. NewLicenseInfo gives the registered
-	/// licence once one has been entered in the licence form, else the demo licence.
+	/// licence once an unlock code has been entered in the licence form, else the demo licence.
 	/// </summary>
 	public abstract class LicenseInfo
 	{
@@ -39,7 +39,7 @@ namespace LanraLor
 		public static LicenseInfo NewLicenseInfo()
 		{
 			HKLMRegistryEntry oEntry = new HKLMRegistryEntry("TrophyPatient\\", CST_REG_KEY);
-			if (oEntry.GetValue(CST_REG_CODE) != null)
+			if (oEntry.GetIntValue(CST_REG_CODE, 0) > 0)
 			{
 				return new LicenseInfo_TR();
 			}

@@ -293,6 +293,8 @@ namespace SQLDMO
 			if (string.IsNullOrEmpty(sScript))
 				throw new InvalidOperationException("[SQL-DMO]scripts/services.sh not found.");
 			Run("/bin/bash", "\"" + sScript + "\" " + sVerb);
+			// the pooled connections died with the stopped server
+			SqlConnection.ClearAllPools();
 		}
 		#endregion
 	}
