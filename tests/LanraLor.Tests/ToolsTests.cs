@@ -126,7 +126,7 @@ namespace LanraLor.Tests
 		}
 
 		[Fact]
-		public void SqlServerPausesAndStartsTheServer()
+		public void SqlServerPausesStopsAndStartsTheServer()
 		{
 			FormMain oMain = Start.Main;
 			bool bTransfer = Convert.ToBoolean(Resource(AppEnums.ResourceId.AutomaticTransfer));
@@ -155,6 +155,18 @@ namespace LanraLor.Tests
 				Assert.Empty(Ui.Messages);
 				Assert.False(Connection.HasError);
 				Assert.Equal(bTransfer, AppGlobals.AutomaticTransfer);
+
+				// stopped, then started: connected again, with its patients
+				int nPatients = PatientCount();
+				Dialog<FormSqlServer>("menuItemSqlServer", oForm =>
+				{
+					Click(oForm, "buttonStop");
+					Assert.Equal(StringResources.GetString("IDS_STR_SRV_STOPPED"), Ui.Find<TextBox>(oForm, "textBoxStatus").Text);
+					Click(oForm, "buttonStart");
+				});
+				Assert.Empty(Ui.Messages);
+				Assert.False(Connection.HasError);
+				Assert.Equal(nPatients, PatientCount());
 			}
 			finally
 			{
@@ -164,28 +176,46 @@ namespace LanraLor.Tests
 		}
 
 		[Fact]
-		public void UpgradeNeededButRefusedLeavesTheDatabase()
+		public void UpgradeFromAnOlderVersionKeepsThePatients()
 		{
 			FormMain oMain = Start.Main;
-			Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = "3"; o.Update(); Connection.Test(); });
+			int nPatients = PatientCount();
+			Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = "1"; o.Update(); Connection.Test(); });
 			try
 			{
+				// refused: the database is left as it is
 				Ui.Answer = "buttonNo";
 				Dialog<FormUpgrade>("menuItemDbUpgrade", oForm =>
 				{
-					Assert.Equal("3", Ui.Find<TextBox>(oForm, "textBoxDbVersion").Text);
+					Assert.Equal("1", Ui.Find<TextBox>(oForm, "textBoxDbVersion").Text);
 					Click(oForm, "buttonUpdate");
 					Click(oForm, "buttonClose");
 					Assert.Equal(DialogResult.Cancel, oForm.DialogResult);
 				});
 				Assert.Equal(new[] { StringResources.GetString("IDS_ASK_DB_UPDATE") }, Ui.Messages);
-				Assert.Equal("3", Resource(AppEnums.ResourceId.DbVersion));
+				Assert.Equal("1", Resource(AppEnums.ResourceId.DbVersion));
 				Assert.False(Connection.HasError);
+
+				// accepted: the scripts of steps 2 to 4 run, the patients stay
+				Dialog<FormUpgrade>("menuItemDbUpgrade", oForm =>
+				{
+					Click(oForm, "buttonUpdate");
+					Assert.Equal(DbConnection.CST_REQUIRED_DBVERSION.ToString(), Ui.Find<TextBox>(oForm, "textBoxDbVersion").Text);
+				});
+				Assert.Equal(StringResources.GetString("IDS_STAT_DB_UPGRADE"), Ui.Messages.Last());
+				Assert.Equal(DbConnection.CST_REQUIRED_DBVERSION.ToString(), Resource(AppEnums.ResourceId.DbVersion));
+				Assert.False(Connection.HasError);
+				Assert.Equal(nPatients, PatientCount());
 			}
 			finally
 			{
 				Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = DbConnection.CST_REQUIRED_DBVERSION.ToString(); o.Update(); Connection.Test(); });
 			}
+		}
+
+		static int PatientCount()
+		{
+			return Ui.Run(() => DbPatient.FillDataset(AppGlobals.SqlAdapterPatients, new DatasetPatients()));
 		}
 
 		[Fact]
