@@ -258,6 +258,45 @@ namespace LanraLor.Tests
 		}
 
 		[Fact]
+		public void ServerStartedFromTheDialogImportsReceivedFiles()
+		{
+			// As after a start with the local server off: a store server built as FormMain builds
+			// it, then started with the Start button of Tools > Import server.
+			DcStoreServer oSaved = AppGlobals.StoreServer, oServer = null;
+			Ui.Run(() =>
+			{
+				oSaved.Stop();
+				oServer = new DcStoreServer(m_oMain);
+				oServer.FileReceived += (DcStoreWatcher.FileReceivedHandler)Delegate.CreateDelegate(typeof(DcStoreWatcher.FileReceivedHandler), m_oMain, "OnFileReceived");
+				AppGlobals.StoreServer = oServer;
+			});
+			try
+			{
+				Ui.WithDialogs(oForm =>
+				{
+					if (!(oForm is FormStoreServer)) return false;
+					oForm.BeginInvoke((MethodInvoker)(() =>
+					{
+						Ui.Find<Button>(oForm, "buttonControl").PerformClick();
+						Ui.Find<Button>(oForm, "buttonValidate").PerformClick();
+					}));
+					return true;
+				}, () => Start.Click(m_oMain, "menuItemImportServer"));
+				Assert.Empty(Ui.Messages);
+				Assert.True(oServer.Running);
+
+				string sId = "C" + Dicom.Unique(), sUid = "1.2.826.0.1.3680043.9.8." + Dicom.Unique();
+				string sFile = Dicom.MakeImage(Path.Combine(Dicom.NewFolder("send"), "c.dcm"), sId, "Control^Carl", sUid, sUid + ".1", sUid + ".1.1");
+				Dicom.Run("storescu", "-aec " + F.StoreAe + " 127.0.0.1 " + F.StorePort + " \"" + sFile + "\"");
+				Assert.NotNull(WaitForImport(sId, 1));
+			}
+			finally
+			{
+				Ui.Run(() => { oServer.Stop(); AppGlobals.StoreServer = oSaved; Assert.True(oSaved.Start()); });
+			}
+		}
+
+		[Fact]
 		public void RefusedFileIsLoggedOnceAndStays()
 		{
 			string sName = "notdicom" + Dicom.Unique();
