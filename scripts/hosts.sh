@@ -7,7 +7,11 @@
 #    which is empty under Mono, so the path is "Trophy\KDServices/KDServices.exe" relative to the
 #    program's working folder (WORKDIR, first argument). File.Exists and the version check take the
 #    backslash literally, Process.Start takes it as a folder separator: the daemon goes to
-#    WORKDIR/Trophy/KDServices/ and WORKDIR/Trophy\KDServices is a link to that folder.
+#    WORKDIR/Trophy/KDServices/ and WORKDIR/Trophy\KDServices is a link to that folder;
+#  - mail program: <repo>/stubs/hosts/bin/mail/MailClient.exe, the desktop's mailto: handler
+#    (a .desktop file set as default with xdg-mime) that xdg-email opens;
+#  - printer: a CUPS server with a cups-pdf queue "PDF" as the default printer (needs root; a print
+#    job ends as a PDF in ~/PDF).
 # Registry values are written through the program's own registry class (PatientControls
 # HKLMRegistryEntry) with Mono's csharp, so they land where the program reads them. Under Mono,
 # HKLM is a file store (/etc/mono/registry) writable by root.
@@ -18,7 +22,7 @@ WORKDIR=${1:-$ROOT/src/bin/Debug/net48}
 HOSTS=$ROOT/stubs/hosts
 CONTROLS=$ROOT/stubs/PatientControls/bin/Debug/net48/PatientControls.dll
 
-for P in ImagingHost Viewer3DHost StorageDaemonHost; do
+for P in ImagingHost Viewer3DHost StorageDaemonHost MailHost; do
 	dotnet build "$HOSTS/$P/$P.csproj" -nologo -v q -c Debug
 done
 
@@ -38,6 +42,26 @@ mkdir -p "$WORKDIR/Trophy/KDServices"
 cp "$HOSTS/StorageDaemonHost/bin/Debug/net48/KDServices.exe"* "$WORKDIR/Trophy/KDServices/"
 [ -e "$WORKDIR/Trophy\\KDServices" ] || ln -s Trophy/KDServices "$WORKDIR/Trophy\\KDServices"
 
+# mail program, the desktop's mailto: handler
+MAIL=$HOSTS/bin/mail
+mkdir -p "$MAIL" "${XDG_DATA_HOME:-$HOME/.local/share}/applications"
+cp "$HOSTS/MailHost/bin/Debug/net48/MailClient.exe"* "$MAIL/"
+printf '[Desktop Entry]\nType=Application\nName=Mail (stand-in)\nExec=mono %s/MailClient.exe %%u\nMimeType=x-scheme-handler/mailto;\n' "$MAIL" \
+	>"${XDG_DATA_HOME:-$HOME/.local/share}/applications/lanralor-mail.desktop"
+xdg-mime default lanralor-mail.desktop x-scheme-handler/mailto
+
+# printer: cupsd with the cups-pdf queue as the default printer
+if [ "$(id -u)" != 0 ]; then
+	echo "hosts: not root, the PDF printer is not set up"
+elif ! command -v cupsd >/dev/null || [ ! -e /usr/lib/cups/backend/cups-pdf ]; then
+	echo "hosts: cups or printer-driver-cups-pdf is not installed, the PDF printer is not set up"
+else
+	pgrep -x cupsd >/dev/null || cupsd
+	for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+	lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E
+	lpadmin -d PDF
+fi
+
 # registry values the program reads (AppImaging.Path, AppVisualization3D.Path/Target)
 if [ ! -f "$CONTROLS" ]; then
 	echo "hosts.sh: $CONTROLS not built; build the program first" >&2
@@ -55,4 +79,5 @@ if [ "$(echo "$OUT" | tail -n 1)" != "registry set" ]; then
 	exit 1
 fi
 echo "hosts: imaging $IMAGING/TW.EXE, 3D viewer $VIEWER/KDIS3DModule.exe, storage daemon $WORKDIR/Trophy/KDServices/KDServices.exe"
-echo "hosts: each writes <name>.log next to itself (TW.log, KDIS3DModule.log, KDServices.log)"
+echo "hosts: mail program $MAIL/MailClient.exe; printer PDF (cups-pdf, files in ~/PDF)"
+echo "hosts: each writes <name>.log next to itself (TW.log, KDIS3DModule.log, KDServices.log, MailClient.log)"

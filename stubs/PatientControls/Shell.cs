@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Text;
 
 namespace PatientControls
 {
@@ -39,7 +38,7 @@ namespace PatientControls
 	}
 
 	/// <summary>
-	/// An e-mail handed to the desktop's mail program as a mailto: address.
+	/// An e-mail handed to the desktop's mail program.
 	/// </summary>
 	public class MailTo
 	{
@@ -80,15 +79,23 @@ namespace PatientControls
 			set { m_sBody = value ?? string.Empty; }
 		}
 
+		/// <summary>
+		/// Opens the desktop's mail composer (xdg-email, from Debian's xdg-utils) with the
+		/// recipient, subject and body; the values reach it through the environment, unquoted.
+		/// </summary>
 		public void Send()
 		{
-			StringBuilder oUri = new StringBuilder("mailto:");
-			oUri.Append(Uri.EscapeDataString(m_sRcpAddress).Replace("%40", "@"));
-			oUri.Append("?subject=").Append(Uri.EscapeDataString(m_sSubject));
-			oUri.Append("&body=").Append(Uri.EscapeDataString(m_sBody.Replace("\r\n", "\n").Replace("\n", "\r\n")));
-			ProcessStartInfo oStart = new ProcessStartInfo(oUri.ToString());
-			oStart.UseShellExecute = true;
-			Process.Start(oStart);
+			ProcessStartInfo oStart = new ProcessStartInfo("/bin/sh", "-c 'exec xdg-email --subject \"$MAIL_SUBJECT\" --body \"$MAIL_BODY\" \"$MAIL_TO\"'");
+			oStart.UseShellExecute = false;
+			oStart.EnvironmentVariables["MAIL_TO"] = m_sRcpAddress;
+			oStart.EnvironmentVariables["MAIL_SUBJECT"] = m_sSubject;
+			oStart.EnvironmentVariables["MAIL_BODY"] = m_sBody.Replace("\r\n", "\n");
+			using (Process oProcess = Process.Start(oStart))
+			{
+				oProcess.WaitForExit(30000);
+				if (oProcess.HasExited && oProcess.ExitCode != 0)
+					throw new InvalidOperationException("xdg-email: exit code " + oProcess.ExitCode);
+			}
 		}
 	}
 

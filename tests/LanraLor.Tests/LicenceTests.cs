@@ -31,32 +31,13 @@ namespace LanraLor.Tests
 		}
 
 		[Fact]
-		public void DemoExpiredIsAnError()
-		{
-			FormMain oMain = Start.Main;
-			string sProgram = AppGlobals.ExeDirectory;
-			string sOld = Dicom.NewFolder("expired");
-			Directory.SetLastWriteTime(sOld, DateTime.Today.AddDays(-31));
-			try
-			{
-				AppGlobals.ExeDirectory = sOld;
-				LicenseInfo oLicense = LicenseInfo.NewLicenseInfo();
-				Assert.False(oLicense.Initialize());
-				Assert.True(oLicense.HasError);
-				Assert.Contains("over", oLicense.ErrorInfo);
-			}
-			finally
-			{
-				AppGlobals.ExeDirectory = sProgram;
-			}
-		}
-
-		[Fact]
 		public void RegistrationIsStoredAndRunsLimited()
 		{
 			FormMain oMain = Start.Main;
 			LicenseInfo oDemo = AppGlobals.License;
 			string sOffice = "Office " + Dicom.Unique();
+			string sProgram = AppGlobals.ExeDirectory, sExpired = Dicom.NewFolder("expired");
+			Directory.SetLastWriteTime(sExpired, DateTime.Today.AddDays(-31));
 			bool bRefused = false;
 			try
 			{
@@ -72,7 +53,7 @@ namespace LanraLor.Tests
 						Ui.Find<Control>(oForm, s).Text = "x";
 					Ui.Find<Control>(oForm, "textBoxOffice").Text = sOffice;
 					Ui.Find<Control>(oForm, "comboBoxCountry").Text = "France";
-					Ui.Find<Control>(oForm, "textBoxLicenseCode").Text = "12345";
+					Ui.Find<Control>(oForm, "textBoxLicenseCode").Text = string.Empty;
 					oValidate.PerformClick();
 					return true;
 				}, () => Start.Click(oMain, "menuItemAboutLicense"));
@@ -80,6 +61,24 @@ namespace LanraLor.Tests
 				Assert.True(bRefused);
 				Assert.Equal(2, Ui.Messages.Count);
 				Assert.Equal(sOffice, Registration.GetStringValue("Office", string.Empty));
+
+				// Saved without a code, to request one: the demo and its expiry (30 days from the
+				// program folder's date) still apply.
+				Assert.IsType<LicenseInfo_DM>(LicenseInfo.NewLicenseInfo());
+				AppGlobals.ExeDirectory = sExpired;
+				LicenseInfo oExpired = LicenseInfo.NewLicenseInfo();
+				Assert.False(oExpired.Initialize());
+				Assert.True(oExpired.HasError);
+				Assert.Contains("over", oExpired.ErrorInfo);
+				AppGlobals.ExeDirectory = sProgram;
+
+				Ui.WithDialogs(oForm =>
+				{
+					if (!(oForm is FormLicense_TR)) return false;
+					Ui.Find<Control>(oForm, "textBoxLicenseCode").Text = "12345";
+					Ui.Find<Button>(oForm, "buttonValidate").PerformClick();
+					return true;
+				}, () => Start.Click(oMain, "menuItemAboutLicense"));
 				Assert.Equal(12345, Registration.GetIntValue("Code", -1));
 
 				// The next start finds the registration: no code is accepted, the program runs
@@ -94,6 +93,7 @@ namespace LanraLor.Tests
 			finally
 			{
 				Registration.DeleteValue("Code");
+				AppGlobals.ExeDirectory = sProgram;
 				AppGlobals.License = oDemo;
 			}
 		}
