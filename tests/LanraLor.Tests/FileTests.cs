@@ -249,6 +249,37 @@ namespace LanraLor.Tests
 		}
 
 		[Fact]
+		public void PrintedImageEndsAsPdfWithThePatientsName()
+		{
+			// The printer is scripts/hosts.sh's cups-pdf queue: each job ends as a PDF in ~/PDF.
+			string sId = "P" + Dicom.Unique(), sPdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+			Import(NewImage(sId, "Printed^Paula"));
+			FpFile oPanel = ExplorePatient(sId);
+			DateTime oStart = DateTime.Now.AddSeconds(-1);
+			Ui.WithDialogs(oForm =>
+			{
+				if (oForm.AcceptButton == null || oForm.Controls.Find("labelText", false).Length != 0) return false;
+				((Button)oForm.AcceptButton).PerformClick();
+				return true;
+			}, () =>
+			{
+				Start.Field<DataListViewFile>(oPanel, "listViewFile").Items[0].Selected = true;
+				Start.Click(oPanel, "flatButtonPrint");
+			});
+			Assert.Empty(Ui.Messages);
+
+			string sText = null;
+			for (int i = 0; i < 100 && (sText == null || !sText.Contains("Printed")); i++)
+			{
+				Thread.Sleep(300);
+				foreach (string f in Directory.Exists(sPdf) ? Directory.GetFiles(sPdf, "*.pdf") : new string[0])
+					if (File.GetLastWriteTime(f) >= oStart)
+						try { sText = Dicom.Run("pdftotext", "\"" + f + "\" -"); } catch { }
+			}
+			Assert.Contains("Printed", sText);
+		}
+
+		[Fact]
 		public void PatientNodeRaisesFilesPanelListingImportedFile()
 		{
 			string sId = "F" + Dicom.Unique();
