@@ -30,7 +30,8 @@ done
 IMAGING=$HOSTS/bin/imaging
 mkdir -p "$IMAGING"
 cp "$HOSTS/ImagingHost/bin/Debug/net48/TW.exe" "$IMAGING/TW.EXE"
-cp "$HOSTS/ImagingHost/bin/Debug/net48/TW.exe.config" "$IMAGING/TW.EXE.config"
+# its settings (AcquireFolder) are kept once there
+grep -q AcquireFolder "$IMAGING/TW.EXE.config" 2>/dev/null || cp "$HOSTS/ImagingHost/bin/Debug/net48/TW.exe.config" "$IMAGING/TW.EXE.config"
 
 # 3D viewer
 VIEWER=$HOSTS/bin/viewer3d

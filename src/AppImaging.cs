@@ -60,7 +60,9 @@ namespace LanraLor
 			string sArguments = PatientArguments(oPatient);
 			foreach (string sFile in aFiles)
 			{
-				sArguments += " \"" + sFile + "\"";
+				// Slots left empty for files that are not images are not passed.
+				if (!string.IsNullOrEmpty(sFile))
+					sArguments += " \"" + sFile + "\"";
 			}
 			return Run(sArguments);
 		}

@@ -447,7 +447,7 @@ namespace LanraLor {
                             // default program instead of being sent to the imaging application;
                             // their array slots stay null.
                             if ( file.ImageType != (int)WrapTrophyWindows.ImageDefs.E_IMAGE_TYPE.IMGT_UNKNOWN ) {
-                                aImages[i] = file.FileName;
+                                aImages[i] = file.FilePath;
                                 bSelected = true;
                             }
                             else

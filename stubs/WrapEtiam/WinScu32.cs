@@ -21,11 +21,11 @@ namespace WrapEtiam
 			return (DcmTool.Run("echoscu", aArgs, m_bVerbose, m_bDebug, out sOutput) == 0) ? 1 : 0;
 		}
 
-		/// <summary> C-STORE of one file; non-zero on success. </summary>
+		/// <summary> C-STORE of one file, proposing its own SOP class (-R); non-zero on success. </summary>
 		public static int Store(string sCalling, string sCalled, string sHost, int iPort, string sPath)
 		{
 			string sOutput;
-			List<string> aArgs = new List<string> { "-aet", sCalling, "-aec", sCalled, "-to", "20", sHost, iPort.ToString(), sPath };
+			List<string> aArgs = new List<string> { "-R", "-aet", sCalling, "-aec", sCalled, "-to", "20", sHost, iPort.ToString(), sPath };
 			return (DcmTool.Run("storescu", aArgs, m_bVerbose, m_bDebug, out sOutput) == 0) ? 1 : 0;
 		}
 	}

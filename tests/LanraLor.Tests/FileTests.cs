@@ -159,30 +159,35 @@ namespace LanraLor.Tests
 			Assert.Equal(1, oFile.NumberOfFrames);
 		}
 
-		/// <summary>
-		/// The imaging program's notice of a saved image, delivered to the main window's WndProc as
-		/// the window receives it (such a window message can't arrive on this platform).
-		/// </summary>
-		static void SendSavedNotice(FormMain oMain, string sDir, string sFileName)
+		/// <summary>An enabled server entry, written as the DICOM servers panel does; returns its dataset.</summary>
+		static DatasetDicomServers AddServer(string sName, string sAe, int iPort, bool bDistribution)
 		{
-			DLLInterface.STWImgInfo oInfo = new DLLInterface.STWImgInfo();
-			oInfo.pcPatientDir = sDir;
-			oInfo.pcFileName = sFileName;
-			IntPtr pInfo = Marshal.AllocHGlobal(Marshal.SizeOf(oInfo));
-			try
-			{
-				Marshal.StructureToPtr(oInfo, pInfo, false);
-				Message m = Message.Create(oMain.Handle, DLLInterface.WM_PRIVATE_SAVE, pInfo, IntPtr.Zero);
-				Start.Call(oMain, "WndProc", m);
-			}
-			finally
-			{
-				Marshal.FreeHGlobal(pInfo);
-			}
+			DatasetDicomServers oServers = new DatasetDicomServers();
+			DatasetDicomServers.DicomServer oServer = oServers.DicomServers.NewDicomServer();
+			foreach (System.Data.DataColumn c in oServers.DicomServers.Columns)
+				if (c.DataType == typeof(bool)) oServer[c] = false;
+			oServer.PrimaryKey = Guid.NewGuid();
+			oServer.UserName = sName;
+			oServer.CallingAeTitle = "LANRALOR";
+			oServer.CalledAeTitle = sAe;
+			oServer.CalledIpAddress = "127.0.0.1";
+			oServer.CalledPortNumber = iPort;
+			oServer.Enabled = true;
+			oServer.DistributionServer = bDistribution;
+			oServer.StorageServer = !bDistribution;
+			oServer.CreateDate = oServer.UpdateDate = DateTime.Now;
+			oServers.DicomServers.Rows.Add(oServer);
+			Ui.Run(() => AppGlobals.SqlAdapterDicomServers.Update(oServers));
+			return oServers;
+		}
+
+		static void RemoveServers(DatasetDicomServers oServers)
+		{
+			Ui.Run(() => { oServers.DicomServers[0].Delete(); AppGlobals.SqlAdapterDicomServers.Update(oServers); });
 		}
 
 		[Fact]
-		public void SavedImageNoticeSendsToDistributionServers()
+		public void AcquiredImageIsRenamedListedAndSentToDistributionServers()
 		{
 			FormMain oMain = Start.Main;
 			// The storage daemon is looked for, and started, from the program's working folder.
@@ -193,36 +198,35 @@ namespace LanraLor.Tests
 			Import(NewImage(sId, "Transfer^Auto"));
 			string sFolder = PatientFolder(sId);
 			FpFile oPanel = ExplorePatient(sId);
-			// Saved by the imaging program under its intermediate name.
-			Dicom.MakeImage(Path.Combine(sFolder, "N1.iofp"), sId, "Transfer^Auto", "1.2.3.6.1", "1.2.3.6.2", "1.2.3.6.3");
+			// The imaging stand-in acquires the images of the folder its settings name.
+			string sImages = Dicom.NewFolder("acquire");
+			Dicom.MakeImage(Path.Combine(sImages, "a.dcm"), sId, "Transfer^Auto", "1.2.3.6.1", "1.2.3.6.2", "1.2.3.6.3");
+			string sConfig = Path.Combine(AppImaging.Path, "TW.EXE.config"), sOldConfig = File.ReadAllText(sConfig);
+			System.Xml.XmlDocument oConfig = new System.Xml.XmlDocument();
+			oConfig.Load(sConfig);
+			((System.Xml.XmlElement)oConfig.SelectSingleNode("/configuration/appSettings/add[@key='AcquireFolder']")).SetAttribute("value", sImages);
+			oConfig.Save(sConfig);
 
-			DatasetDicomServers oServers = new DatasetDicomServers();
-			DatasetDicomServers.DicomServer oServer = oServers.DicomServers.NewDicomServer();
-			oServer.PrimaryKey = Guid.NewGuid();
-			oServer.UserName = "Distribution " + sId;
-			oServer.CallingAeTitle = "LANRALOR";
-			oServer.CalledAeTitle = sAe;
-			oServer.CalledIpAddress = "127.0.0.1";
-			oServer.CalledPortNumber = 11112;
-			oServer.Enabled = true;
-			oServer.DistributionServer = true;
-			oServer.CreateDate = oServer.UpdateDate = DateTime.Now;
-			oServers.DicomServers.Rows.Add(oServer);
+			DatasetDicomServers oServers = AddServer("Distribution " + sId, sAe, 11112, true);
 			bool bAutomatic = AppGlobals.AutomaticTransfer;
-			string sRequest = null;
+			string sSaved = null, sRequest = null;
 			string[] aRequests = new string[0];
 			try
 			{
-				Ui.Run(() => AppGlobals.SqlAdapterDicomServers.Update(oServers));
 				AppGlobals.AutomaticTransfer = true;
-				Ui.WithDialogs(null, () => SendSavedNotice(oMain, sFolder, "N1.iofp"));
+				Ui.WithDialogs(null, () => Start.Click(oPanel, "menuItemOpen"));
 				Assert.Empty(Ui.Messages);
 
-				string sSaved = Path.Combine(sFolder, "N1.io");
-				Assert.True(File.Exists(sSaved));
+				// Saved under its intermediate name, renamed at the save notice.
+				for (int i = 0; i < 100 && sSaved == null; i++, Thread.Sleep(100))
+					sSaved = Directory.GetFiles(sFolder, "ACQ*").FirstOrDefault();
+				Assert.Matches(@"ACQ\d+_1\.io$", sSaved);
 				// One request per distribution server.
-				aRequests = Directory.GetFiles(XmlTransfer.RequestDirectory, "*.xml").Where(f => File.ReadAllText(f).Contains(sSaved)).ToArray();
-				sRequest = aRequests.SingleOrDefault(f => File.ReadAllText(f).Contains(sAe));
+				for (int i = 0; i < 50 && sRequest == null; i++, Thread.Sleep(100))
+				{
+					aRequests = Directory.GetFiles(XmlTransfer.RequestDirectory, "*.xml").Where(f => File.ReadAllText(f).Contains(sSaved)).ToArray();
+					sRequest = aRequests.SingleOrDefault(f => File.ReadAllText(f).Contains(sAe));
+				}
 				Assert.NotNull(sRequest);
 				System.Xml.XmlDocument oXml = new System.Xml.XmlDocument();
 				oXml.Load(sRequest);
@@ -239,12 +243,68 @@ namespace LanraLor.Tests
 
 				// The panel shows this patient: it lists the saved image too.
 				Assert.Contains(ListedFiles(oPanel), f => f.FilePath == sSaved);
+
+				// The return notice puts the status bar back to Ready.
+				StatusBarPanel oStatus = Start.Field<StatusBarPanel>(oMain, "statusBarPanelMessage");
+				for (int i = 0; i < 150 && Ui.Run(() => oStatus.Text) != StringResources.GetString("IDS_WRD_READY"); i++)
+					Thread.Sleep(100);
+				Assert.Equal(StringResources.GetString("IDS_WRD_READY"), Ui.Run(() => oStatus.Text));
 			}
 			finally
 			{
+				File.WriteAllText(sConfig, sOldConfig);
 				AppGlobals.AutomaticTransfer = bAutomatic;
 				foreach (string f in aRequests) File.Delete(f);
-				Ui.Run(() => { oServer.Delete(); AppGlobals.SqlAdapterDicomServers.Update(oServers); });
+				RemoveServers(oServers);
+			}
+		}
+
+		[Fact]
+		public void CrossSectionOpensWhereItLiesAndIsSent()
+		{
+			string sId = "X" + Dicom.Unique();
+			Import(NewImage(sId, "Cross^Section"));
+			string sCapture = Path.Combine(PatientFolder(sId), "Captures", "b_loc_ax.dcm");
+			Directory.CreateDirectory(Path.GetDirectoryName(sCapture));
+			Dicom.MakeImage(sCapture, sId, "Cross^Section", "1.2.3.7.1", "1.2.3.7.2", "1.2.3.7.3", "CT",
+				"(0002,0002) UI 1.2.840.10008.5.1.4.1.1.13.1.2", "(0008,0016) UI 1.2.840.10008.5.1.4.1.1.13.1.2",
+				"(0008,0008) CS [ORIGINAL\\PRIMARY\\LOCALIZER\\X\\AXIAL]");
+			AppEnums.VisibleDataType eVisible = AppGlobals.VisibleDataType;
+			AppGlobals.VisibleDataType |= AppEnums.VisibleDataType.Volumes_3D;
+			int iPort = Dicom.FreePort();
+			string sReceived = Dicom.NewFolder("received");
+			DatasetDicomServers oServers = AddServer("Storage " + sId, "CROSS", iPort, false);
+			try
+			{
+				FpFile oPanel = ExplorePatient(sId);
+				Ui.Run(() =>
+				{
+					foreach (ListViewItem i in Start.Field<DataListViewFile>(oPanel, "listViewFile").Items)
+						i.Selected = ((DatasetFiles.File)((PatientControls.DataListViewItem)i.Tag).DataRow).FilePath == sCapture;
+				});
+
+				string sLog = Path.Combine(AppImaging.Path, "TW.log");
+				Ui.WithDialogs(null, () => Start.Click(oPanel, "menuItemOpen"));
+				for (int i = 0; i < 50 && !File.ReadAllText(sLog).Contains("[" + sCapture + "]"); i++)
+					Thread.Sleep(100);
+				Assert.Contains("[" + sCapture + "]", File.ReadAllText(sLog));
+
+				using (new Peer("storescp", "-aet CROSS -od \"" + sReceived + "\" " + iPort, iPort))
+				{
+					Ui.WithDialogs(null, () =>
+					{
+						MenuItem oSend = Start.Field<MenuItem>(oPanel, "menuItemSend");
+						Start.Call(oPanel, "menuItemSend_Popup", oSend, EventArgs.Empty);
+						oSend.MenuItems.Cast<MenuItem>().Single(m => (string)m.Tag == oServers.DicomServers[0].PrimaryKey.ToString()).PerformClick();
+					});
+				}
+				Assert.Equal(new[] { StringResources.GetString("IDS_STAT_DC_STORESUCCESS") }, Ui.Messages);
+				Assert.Single(Directory.GetFiles(sReceived));
+			}
+			finally
+			{
+				AppGlobals.VisibleDataType = eVisible;
+				RemoveServers(oServers);
 			}
 		}
 
