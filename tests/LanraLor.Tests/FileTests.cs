@@ -219,7 +219,7 @@ namespace LanraLor.Tests
 
 				// Saved under its intermediate name, renamed at the save notice.
 				for (int i = 0; i < 100 && sSaved == null; i++, Thread.Sleep(100))
-					sSaved = Directory.GetFiles(sFolder, "ACQ*").FirstOrDefault();
+					sSaved = Directory.GetFiles(sFolder, "ACQ*.io").FirstOrDefault();
 				Assert.Matches(@"ACQ\d+_1\.io$", sSaved);
 				// One request per distribution server.
 				for (int i = 0; i < 50 && sRequest == null; i++, Thread.Sleep(100))

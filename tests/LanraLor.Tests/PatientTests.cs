@@ -206,6 +206,8 @@ namespace LanraLor.Tests
 			FpPatient fp = Patients();
 			string sID = "C" + Dicom.Unique();
 			string sPhoto = Photo();
+			// the address and phone boxes filled to the length they take: all of it is stored
+			string[] aFull = null;
 			Create(fp, sID, "Created", f =>
 			{
 				Text(f, "textBoxFirstName", "Ann"); Text(f, "textBoxMiddleName", "B"); Text(f, "textBoxPrefixName", "Dr"); Text(f, "textBoxSuffixName", "Jr");
@@ -214,8 +216,8 @@ namespace LanraLor.Tests
 				Text(f, "textBoxSSN", "123-45");
 				Ui.Find<RadioButton>(f, "radioButtonFemale").Checked = true;
 				Ui.Find<RadioButton>(f, "radioButtonPregnancyStatusYes").Checked = true;
-				Text(f, "textBoxAddress1", "1 Main St"); Text(f, "textBoxAddress2", "Flat 2"); Text(f, "textBoxZipCode", "75001"); Text(f, "textBoxCity", "Paris");
-				Text(f, "textBoxHomePhone", "0101"); Text(f, "textBoxMobilePhone", "0606"); Text(f, "textBoxBusinessPhone", "0909");
+				aFull = new[] { "textBoxAddress1", "textBoxAddress2", "textBoxZipCode", "textBoxCity", "textBoxHomePhone", "textBoxMobilePhone", "textBoxBusinessPhone" }
+					.Select((sBox, i) => { TextBox t = Ui.Find<TextBox>(f, sBox); t.Text = new string((char)('a' + i), t.MaxLength); return t.Text; }).ToArray();
 				Add(f, "textBoxOtherID", "buttonAddOtherID", "OID-2");
 				Add(f, "textBoxOtherID", "buttonAddOtherID", "OID-1");
 				Add(f, "textBoxMedicalAlert", "buttonAddMedicalAlert", "Penicillin");
@@ -235,7 +237,7 @@ namespace LanraLor.Tests
 			try
 			{
 				p = Row(fp, sID);
-				Assert.Equal(new object[] { "Created", "Ann", "B", "Dr", "Jr", new DateTime(1980, 5, 17), "123-45", "F", (short)2, "1 Main St|Flat 2|75001|Paris", "0101", "0606", "0909", "History", "Group", "Front" },
+				Assert.Equal(new object[] { "Created", "Ann", "B", "Dr", "Jr", new DateTime(1980, 5, 17), "123-45", "F", (short)2, string.Join("|", aFull.Take(4)), aFull[4], aFull[5], aFull[6], "History", "Group", "Front" },
 					new object[] { p.LastName, p.FirstName, p.MiddleName, p.PrefixName, p.SuffixName, p.BirthDate.Date, p.SSN, p.Sex.Trim(), p.PregnancyStatus, p.Address, p.HomePhone, p.MobilePhone, p.BusinessPhone, p.AdditionalHistory, p.EthnicGroup, p.PhotoIDComment });
 				Assert.Equal(new[] { "OID-1", "OID-2" }, Ui.Run(() => p.GetPatientOtherIDs().Select(o => o.OtherID).OrderBy(s => s).ToArray()));
 				Assert.Equal(new[] { "Penicillin" }, Ui.Run(() => p.GetPatientMedicalAlerts().Select(o => o.MedicalAlert).ToArray()));

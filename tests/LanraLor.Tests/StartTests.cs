@@ -131,6 +131,13 @@ namespace LanraLor.Tests
 				PlaneBar oFolders = Start.Field<PlaneBar>(oMain, "planeBarFolders");
 				FpPatient oPatient = Start.Field<FpPatient>(oMain, "m_oFpPatient");
 				PlaneBar oPhoto = Start.Field<PlaneBar>(oPatient, "planeBarPhotoID");
+				FpWorklist oWorklist = Start.Field<FpWorklist>(oMain, "m_oFpWorklist");
+				PlaneBar oDetails = Start.Field<PlaneBar>(oWorklist, "planeBarDetailWorklist");
+				oMain.RaisePanel(oWorklist);
+				bool bDetails = oDetails.Visible;
+				int iDetails = oDetails.Height;
+				oDetails.ShowHide(true);
+				oDetails.Height = 151;
 				oMain.RaisePanel(oPatient);
 				int iWidth = oFolders.Width;
 				bool bPhoto = oPhoto.Visible;
@@ -144,15 +151,19 @@ namespace LanraLor.Tests
 
 					oFolders.Width = 150;
 					oPhoto.ShowHide(bPhoto);
+					oDetails.Height = 90;
 					Start.Call(oMain, "LoadSettings");
 					Assert.Equal(211, oFolders.Width);
 					Assert.Equal(!bPhoto, oPhoto.Visible);
+					Assert.Equal(151, oDetails.Height);
 					Assert.Equal(oMain.Size, Start.Field<System.Drawing.Size>(oMain, "m_oDefSize"));
 				}
 				finally
 				{
 					oFolders.Width = iWidth;
 					oPhoto.ShowHide(bPhoto);
+					oDetails.Height = iDetails;
+					oDetails.ShowHide(bDetails);
 					Start.Call(oMain, "SaveSettings");
 				}
 			});
