@@ -49,11 +49,6 @@ namespace LanraLor
 			set { m_sWatchingDirectory = (value == null) ? string.Empty : value; }
 		}
 
-		public bool Running
-		{
-			get { return m_bRunning; }
-		}
-
 		/// <summary>
 		/// Starts watching WatchingDirectory, creating it when missing. Returns false when no
 		/// folder is set or it cannot be created.

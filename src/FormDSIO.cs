@@ -38,12 +38,6 @@ namespace LanraLor
 			this.Text = Application.ProductName + " - " + this.Text;
 		}
 
-		/// <summary>Path of the file written by the last export.</summary>
-		public string ExportFile
-		{
-			get { return m_sExportFile; }
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))

@@ -32,7 +32,6 @@ namespace LanraLor
 		/// </summary>
 		public DatasetImportLogs.Log ImportLog
 		{
-			get { return m_oLog; }
 			set
 			{
 				m_oLog = value;

@@ -54,7 +54,7 @@ namespace LanraLor
 		}
 		#endregion
 
-		#region BeginEdit, EndEdit, CancelEdit, AcceptChanges, RejectChanges
+		#region BeginEdit, EndEdit, AcceptChanges, RejectChanges
 		/// <summary>
 		/// Starts editing.
 		/// </summary>
@@ -87,13 +87,6 @@ namespace LanraLor
 				m_oServer.Table.Rows.Add(m_oServer);
 			}
 			return true;
-		}
-		/// <summary>
-		/// Cancels editing.
-		/// </summary>
-		public void CancelEdit()
-		{
-			m_oServer.CancelEdit();
 		}
 		/// <summary>
 		/// Accepts the changes.

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 //
 // Global usings.
 //
-using static LanraLor.DatasetPatients;
 using PatientControls; 
 
 namespace LanraLor 
@@ -26,14 +25,6 @@ namespace LanraLor
 	    public ObOtherID(DatasetPatients.PatientOtherID oid) 
 	    { 
 		    m_oOtherID = oid;
-	    }
-
-	    //
-	    // Properties.
-	    //
-	    public PatientOtherID DataRow
-	    {
-		    get {return m_oOtherID;}
 	    }
 
 	    // Start edition.
@@ -66,11 +57,6 @@ namespace LanraLor
 			    m_oOtherID.Table.Rows.Add(m_oOtherID);
 		    }
 		    return true;
-	    }
-	    // Cancel edition.
-	    public void CancelEdit() 
-	    {
-		    m_oOtherID.CancelEdit();
 	    }
 	    // Delete object.
 	    public bool Delete() 

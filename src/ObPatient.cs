@@ -196,12 +196,6 @@ namespace LanraLor
       return true;
     }
 
-    // Cancel edition.
-    public void CancelEdit()
-    {
-      m_oPatient.CancelEdit();
-    }
-
     // Accept the changes of the patient and of its other IDs and medical alerts.
     public void AcceptChanges()
     {

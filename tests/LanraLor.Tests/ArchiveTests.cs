@@ -227,7 +227,8 @@ namespace LanraLor.Tests
 					i.Selected = ((DataListViewItem)i.Tag).DataRow["PatientID"].ToString() == sId;
 				Ui.Find<Button>(oForm, "buttonDetails").PerformClick();
 				FormImportLogDetails oDetails = Application.OpenForms.OfType<FormImportLogDetails>().FirstOrDefault(f => f.Visible);
-				sDetails = (oDetails == null) ? null : oDetails.ImportLog.PatientID;
+				sDetails = (oDetails == null) ? null : Ui.Find<ListView>(oDetails, "listViewDetails").Items.Cast<ListViewItem>()
+					.Where(i => i.Text == "PatientID").Select(i => i.SubItems[1].Text).FirstOrDefault();
 				Ui.Find<Button>(oForm, "buttonClose").PerformClick();
 				return true;
 			}, () => Start.Click(Panel, "buttonLogs"));
