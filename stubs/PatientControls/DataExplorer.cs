@@ -14,16 +14,12 @@ namespace PatientControls
 	{
 		protected string		m_sText;
 		protected int			m_nImageIndex;
-		protected int			m_nSelectedImageIndex;
-		protected ContextMenu	m_oContextMenu;
 		protected TreeNode		m_oTreeNode;
 
 		public DataExplorerItem(DataRow row, string text, int imageIndex, int selectedImageIndex, ContextMenu menu) : base(row)
 		{
 			m_sText					= (text == null) ? string.Empty : text;
 			m_nImageIndex			= imageIndex;
-			m_nSelectedImageIndex	= selectedImageIndex;
-			m_oContextMenu			= menu;
 			m_oTreeNode				= new TreeNode(m_sText, imageIndex, selectedImageIndex);
 			m_oTreeNode.Tag			= this;
 			m_oTreeNode.ContextMenu	= menu;

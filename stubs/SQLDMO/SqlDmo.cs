@@ -47,8 +47,8 @@ namespace SQLDMO
 
 	public interface SQLServer2
 	{
-		string Name { get; set; }
-		bool LoginSecure { get; set; }
+		string Name { set; }
+		bool LoginSecure { set; }
 		SQLDMO_SVCSTATUS_TYPE Status { get; }
 		Databases Databases { get; }
 		void Connect(object ServerName, object Login, object Password);
@@ -66,19 +66,17 @@ namespace SQLDMO
 		internal const string CST_LOGIN_PASSWORD	= "<sa-password>";
 
 		private string		m_sName = string.Empty;
-		private bool		m_bLoginSecure;
 		private string		m_sConnected;
 		private Databases	m_oDatabases;
 
 		public string Name
 		{
-			get { return m_sName; }
 			set { m_sName = value ?? string.Empty; }
 		}
+		// Windows login does not exist here: the connections use the SQL login whatever is set
 		public bool LoginSecure
 		{
-			get { return m_bLoginSecure; }
-			set { m_bLoginSecure = value; }
+			set { }
 		}
 		public Databases Databases
 		{
