@@ -167,13 +167,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn DataVersionColumn {
-                get {
-                    return this.columnDataVersion;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public DataColumn CollationFlagColumn {
                 get {
                     return this.columnCollationFlag;
@@ -378,13 +371,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DicomPrinter this[int index] {
-                get {
-                    return ((DicomPrinter)(this.Rows[index]));
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -561,21 +547,6 @@ namespace LanraLor {
                 }
                 set {
                     this[this.tableDicomPrinters.DicomServers_PrimaryKeyColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public byte[] DataVersion {
-                get {
-                    try {
-                        return ((byte[])(this[this.tableDicomPrinters.DataVersionColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'DataVersion\' in table \'TableDicomPrinters\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableDicomPrinters.DataVersionColumn] = value;
                 }
             }
             
@@ -997,11 +968,6 @@ namespace LanraLor {
                 set {
                     this[this.tableDicomPrinters.UpdateDateColumn] = value;
                 }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDataVersionNull() {
-                return this.IsNull(this.tableDicomPrinters.DataVersionColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

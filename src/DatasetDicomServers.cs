@@ -350,13 +350,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DicomServer this[int index] {
-                get {
-                    return ((DicomServer)(this.Rows[index]));
-                }
-            }
-            
             public event DicomServerChangeEventHandler DicomServerChanged;
             
             public event DicomServerChangeEventHandler DicomServerDeleted;

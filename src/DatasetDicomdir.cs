@@ -257,16 +257,7 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Patient this[int index] {
-                get {
-                    return ((Patient)(this.Rows[index]));
-                }
-            }
-            
             public event PatientChangeEventHandler PatientChanged;
-            
-            public event PatientChangeEventHandler PatientDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddPatient(Patient row) {
@@ -358,14 +349,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.PatientDeleted != null)) {
-                    this.PatientDeleted(this, new PatientChangeEvent(((Patient)(e.Row)), e.Action));
-                }
-            }
-            
         }
         
         /// <summary>
@@ -444,21 +427,6 @@ namespace LanraLor {
             public DataColumn Patient_PrimaryKeyColumn {
                 get {
                     return this.columnPatient_PrimaryKey;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Study this[int index] {
-                get {
-                    return ((Study)(this.Rows[index]));
                 }
             }
             
@@ -611,21 +579,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Series this[int index] {
-                get {
-                    return ((Series)(this.Rows[index]));
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddSeries(Series row) {
                 this.Rows.Add(row);
             }
@@ -739,13 +692,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn PrimaryKeyColumn {
-                get {
-                    return this.columnPrimaryKey;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public DataColumn FullPathColumn {
                 get {
                     return this.columnFullPath;
@@ -820,13 +766,6 @@ namespace LanraLor {
             public int Count {
                 get {
                     return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Image this[int index] {
-                get {
-                    return ((Image)(this.Rows[index]));
                 }
             }
             
@@ -1065,51 +1004,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsIDNull() {
-                return this.IsNull(this.tablePatients.IDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsLastNameNull() {
-                return this.IsNull(this.tablePatients.LastNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsFirstNameNull() {
-                return this.IsNull(this.tablePatients.FirstNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsMiddleNameNull() {
-                return this.IsNull(this.tablePatients.MiddleNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPrefixNameNull() {
-                return this.IsNull(this.tablePatients.PrefixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSuffixNameNull() {
-                return this.IsNull(this.tablePatients.SuffixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSexNull() {
-                return this.IsNull(this.tablePatients.SexColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsBirthDateNull() {
-                return this.IsNull(this.tablePatients.BirthDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetBirthDateNull() {
-                this[this.tablePatients.BirthDateColumn] = System.Convert.DBNull;
-            }
-            
         }
         
         public class Study : DataRow {
@@ -1228,21 +1122,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsIDNull() {
-                return this.IsNull(this.tableStudies.IDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDescriptionNull() {
-                return this.IsNull(this.tableStudies.DescriptionColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsAccessionNumberNull() {
-                return this.IsNull(this.tableStudies.AccessionNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDateNull() {
                 return this.IsNull(this.tableStudies.DateColumn);
             }
@@ -1349,16 +1228,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsModalityNull() {
-                return this.IsNull(this.tableSerieses.ModalityColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDescriptionNull() {
-                return this.IsNull(this.tableSerieses.DescriptionColumn);
-            }
-            
         }
         
         public class Image : DataRow {
@@ -1369,21 +1238,6 @@ namespace LanraLor {
             internal Image(DataRowBuilder rb) : 
                     base(rb) {
                 this.tableImages = ((ImagesDataTable)(this.Table));
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public int PrimaryKey {
-                get {
-                    try {
-                        return ((int)(this[this.tableImages.PrimaryKeyColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'PrimaryKey\' in table \'TableImages\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableImages.PrimaryKeyColumn] = value;
-                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

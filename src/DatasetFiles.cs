@@ -701,29 +701,9 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public File this[int index] {
-                get {
-                    return ((File)(this.Rows[index]));
-                }
-            }
-            
             public event FileChangeEventHandler FileChanged;
             
             public event FileChangeEventHandler FileDeleted;
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddFile(File row) {
-                this.Rows.Add(row);
-            }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual System.Collections.IEnumerator GetEnumerator() {
@@ -1419,21 +1399,6 @@ namespace LanraLor {
             public DataColumn InstanceCreationDateColumn {
                 get {
                     return this.columnInstanceCreationDate;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Volume this[int index] {
-                get {
-                    return ((Volume)(this.Rows[index]));
                 }
             }
             
@@ -2648,11 +2613,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsModalityNull() {
-                return this.IsNull(this.tableFiles.ModalityColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsSamplesPerPixelNull() {
                 return this.IsNull(this.tableFiles.SamplesPerPixelColumn);
             }
@@ -2673,53 +2633,8 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientIDNull() {
-                return this.IsNull(this.tableFiles.PatientIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientLastNameNull() {
-                return this.IsNull(this.tableFiles.PatientLastNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientFirstNameNull() {
-                return this.IsNull(this.tableFiles.PatientFirstNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientMiddleNameNull() {
-                return this.IsNull(this.tableFiles.PatientMiddleNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientPrefixNameNull() {
-                return this.IsNull(this.tableFiles.PatientPrefixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientSuffixNameNull() {
-                return this.IsNull(this.tableFiles.PatientSuffixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientSexNull() {
-                return this.IsNull(this.tableFiles.PatientSexColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsPatientBirthDateNull() {
                 return this.IsNull(this.tableFiles.PatientBirthDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetPatientBirthDateNull() {
-                this[this.tableFiles.PatientBirthDateColumn] = System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyIDNull() {
-                return this.IsNull(this.tableFiles.StudyIDColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2730,11 +2645,6 @@ namespace LanraLor {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsStudyDateNull() {
                 return this.IsNull(this.tableFiles.StudyDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSeriesNumberNull() {
-                return this.IsNull(this.tableFiles.SeriesNumberColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3500,118 +3410,13 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsNumberOfFramesNull() {
-                return this.IsNull(this.tableVolumes.NumberOfFramesColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsFileTypeNull() {
-                return this.IsNull(this.tableVolumes.FileTypeColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSamplesPerPixelNull() {
-                return this.IsNull(this.tableVolumes.SamplesPerPixelColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsImageAreaDoseProductNull() {
-                return this.IsNull(this.tableVolumes.ImageAreaDoseProductColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsKVPNull() {
-                return this.IsNull(this.tableVolumes.KVPColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsXRayTubeCurrentNull() {
-                return this.IsNull(this.tableVolumes.XRayTubeCurrentColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsExposureTimeNull() {
-                return this.IsNull(this.tableVolumes.ExposureTimeColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsCommentsNull() {
-                return this.IsNull(this.tableVolumes.CommentsColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientIDNull() {
-                return this.IsNull(this.tableVolumes.PatientIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientLastNameNull() {
-                return this.IsNull(this.tableVolumes.PatientLastNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientFirstNameNull() {
-                return this.IsNull(this.tableVolumes.PatientFirstNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientMiddleNameNull() {
-                return this.IsNull(this.tableVolumes.PatientMiddleNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientPrefixNameNull() {
-                return this.IsNull(this.tableVolumes.PatientPrefixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientSuffixNameNull() {
-                return this.IsNull(this.tableVolumes.PatientSuffixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientSexNull() {
-                return this.IsNull(this.tableVolumes.PatientSexColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsPatientBirthDateNull() {
                 return this.IsNull(this.tableVolumes.PatientBirthDateColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetPatientBirthDateNull() {
-                this[this.tableVolumes.PatientBirthDateColumn] = System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyInstanceUIDNull() {
-                return this.IsNull(this.tableVolumes.StudyInstanceUIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyIDNull() {
-                return this.IsNull(this.tableVolumes.StudyIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsAccessionNumberNull() {
-                return this.IsNull(this.tableVolumes.AccessionNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsStudyDateNull() {
                 return this.IsNull(this.tableVolumes.StudyDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSeriesNumberNull() {
-                return this.IsNull(this.tableVolumes.SeriesNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsModalityNull() {
-                return this.IsNull(this.tableVolumes.ModalityColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

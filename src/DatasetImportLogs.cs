@@ -288,21 +288,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Log this[int index] {
-                get {
-                    return ((Log)(this.Rows[index]));
-                }
-            }
-            
             public event LogChangeEventHandler LogChanged;
             
             public event LogChangeEventHandler LogDeleted;
@@ -779,58 +764,8 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientIDNull() {
-                return this.IsNull(this.tableLogs.PatientIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsLastNameNull() {
-                return this.IsNull(this.tableLogs.LastNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsFirstNameNull() {
-                return this.IsNull(this.tableLogs.FirstNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsBirthDateNull() {
-                return this.IsNull(this.tableLogs.BirthDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetBirthDateNull() {
-                this[this.tableLogs.BirthDateColumn] = System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSexNull() {
-                return this.IsNull(this.tableLogs.SexColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsAccessionNumberNull() {
-                return this.IsNull(this.tableLogs.AccessionNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsStudyDateNull() {
                 return this.IsNull(this.tableLogs.StudyDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyIDNull() {
-                return this.IsNull(this.tableLogs.StudyIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsModalityNull() {
-                return this.IsNull(this.tableLogs.ModalityColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSeriesNumberNull() {
-                return this.IsNull(this.tableLogs.SeriesNumberColumn);
             }
             
         }

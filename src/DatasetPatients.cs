@@ -414,11 +414,6 @@ namespace LanraLor {
             public event PatientChangeEventHandler PatientDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddPatient(Patient row) {
-                this.Rows.Add(row);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -613,13 +608,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn DataVersionColumn {
-                get {
-                    return this.columnDataVersion;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public DataColumn OtherIDColumn {
                 get {
                     return this.columnOtherID;
@@ -637,21 +625,6 @@ namespace LanraLor {
             public DataColumn UpdateDateColumn {
                 get {
                     return this.columnUpdateDate;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public PatientOtherID this[int index] {
-                get {
-                    return ((PatientOtherID)(this.Rows[index]));
                 }
             }
             
@@ -763,13 +736,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn DataVersionColumn {
-                get {
-                    return this.columnDataVersion;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public DataColumn MedicalAlertColumn {
                 get {
                     return this.columnMedicalAlert;
@@ -787,21 +753,6 @@ namespace LanraLor {
             public DataColumn UpdateDateColumn {
                 get {
                     return this.columnUpdateDate;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public PatientMedicalAlert this[int index] {
-                get {
-                    return ((PatientMedicalAlert)(this.Rows[index]));
                 }
             }
             
@@ -1483,21 +1434,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public byte[] DataVersion {
-                get {
-                    try {
-                        return ((byte[])(this[this.tablePatientOtherIDs.DataVersionColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'DataVersion\' in table \'TablePatientOtherIDs\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tablePatientOtherIDs.DataVersionColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string OtherID {
                 get {
                     try {
@@ -1540,11 +1476,6 @@ namespace LanraLor {
                 set {
                     this[this.tablePatientOtherIDs.UpdateDateColumn] = value;
                 }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDataVersionNull() {
-                return this.IsNull(this.tablePatientOtherIDs.DataVersionColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1595,21 +1526,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public byte[] DataVersion {
-                get {
-                    try {
-                        return ((byte[])(this[this.tablePatientMedicalAlerts.DataVersionColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'DataVersion\' in table \'TablePatientMedicalAlerts\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tablePatientMedicalAlerts.DataVersionColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string MedicalAlert {
                 get {
                     try {
@@ -1652,11 +1568,6 @@ namespace LanraLor {
                 set {
                     this[this.tablePatientMedicalAlerts.UpdateDateColumn] = value;
                 }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDataVersionNull() {
-                return this.IsNull(this.tablePatientMedicalAlerts.DataVersionColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

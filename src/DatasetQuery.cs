@@ -242,21 +242,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public PatientStudy this[int index] {
-                get {
-                    return ((PatientStudy)(this.Rows[index]));
-                }
-            }
-            
             public event PatientStudyChangeEventHandler PatientStudyChanged;
             
             public event PatientStudyChangeEventHandler PatientStudyDeleted;
@@ -501,21 +486,6 @@ namespace LanraLor {
             public DataColumn InstanceNumberColumn {
                 get {
                     return this.columnInstanceNumber;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Instance this[int index] {
-                get {
-                    return ((Instance)(this.Rows[index]));
                 }
             }
             
@@ -862,66 +832,6 @@ namespace LanraLor {
                 }
             }
             
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientIDNull() {
-                return this.IsNull(this.tablePatientStudies.PatientIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsLastNameNull() {
-                return this.IsNull(this.tablePatientStudies.LastNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsFirstNameNull() {
-                return this.IsNull(this.tablePatientStudies.FirstNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsMiddleNameNull() {
-                return this.IsNull(this.tablePatientStudies.MiddleNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPrefixNameNull() {
-                return this.IsNull(this.tablePatientStudies.PrefixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSuffixNameNull() {
-                return this.IsNull(this.tablePatientStudies.SuffixNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSexNull() {
-                return this.IsNull(this.tablePatientStudies.SexColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsBirthDateNull() {
-                return this.IsNull(this.tablePatientStudies.BirthDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetBirthDateNull() {
-                this[this.tablePatientStudies.BirthDateColumn] = System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyIDNull() {
-                return this.IsNull(this.tablePatientStudies.StudyIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsAccessionNumberNull() {
-                return this.IsNull(this.tablePatientStudies.AccessionNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyDateNull() {
-                return this.IsNull(this.tablePatientStudies.StudyDateColumn);
-            }
-            
         }
         
         public class Instance : DataRow {
@@ -1127,31 +1037,6 @@ namespace LanraLor {
                 set {
                     this[this.tableInstances.InstanceNumberColumn] = value;
                 }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyIDNull() {
-                return this.IsNull(this.tableInstances.StudyIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsAccessionNumberNull() {
-                return this.IsNull(this.tableInstances.AccessionNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyDateNull() {
-                return this.IsNull(this.tableInstances.StudyDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSeriesNumberNull() {
-                return this.IsNull(this.tableInstances.SeriesNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsModalityNull() {
-                return this.IsNull(this.tableInstances.ModalityColumn);
             }
             
         }

@@ -107,20 +107,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn PrimaryKeyColumn {
-                get {
-                    return this.columnPrimaryKey;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn DataVersionColumn {
-                get {
-                    return this.columnDataVersion;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public DataColumn IDColumn {
                 get {
                     return this.columnID;
@@ -159,21 +145,6 @@ namespace LanraLor {
             public DataColumn UpdateDateColumn {
                 get {
                     return this.columnUpdateDate;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Resource this[int index] {
-                get {
-                    return ((Resource)(this.Rows[index]));
                 }
             }
             
@@ -232,11 +203,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Resource NewResource() {
-                return ((Resource)(this.NewRow()));
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 return new Resource(builder);
             }
@@ -250,147 +216,9 @@ namespace LanraLor {
         
         public class Resource : DataRow {
             
-            private TableResourcesDataTable tableTableResources;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal Resource(DataRowBuilder rb) : 
                     base(rb) {
-                this.tableTableResources = ((TableResourcesDataTable)(this.Table));
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public System.Guid PrimaryKey {
-                get {
-                    try {
-                        return ((System.Guid)(this[this.tableTableResources.PrimaryKeyColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'PrimaryKey\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.PrimaryKeyColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public byte[] DataVersion {
-                get {
-                    try {
-                        return ((byte[])(this[this.tableTableResources.DataVersionColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'DataVersion\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.DataVersionColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public int ID {
-                get {
-                    try {
-                        return ((int)(this[this.tableTableResources.IDColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'ID\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.IDColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public int Class {
-                get {
-                    try {
-                        return ((int)(this[this.tableTableResources.ClassColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'Class\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.ClassColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public string Description {
-                get {
-                    try {
-                        return ((string)(this[this.tableTableResources.DescriptionColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'Description\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.DescriptionColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public string Value {
-                get {
-                    try {
-                        return ((string)(this[this.tableTableResources.ValueColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'Value\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.ValueColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public System.DateTime CreateDate {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableTableResources.CreateDateColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'CreateDate\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.CreateDateColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public System.DateTime UpdateDate {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableTableResources.UpdateDateColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'UpdateDate\' in table \'TableResources\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTableResources.UpdateDateColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDataVersionNull() {
-                return this.IsNull(this.tableTableResources.DataVersionColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsIDNull() {
-                return this.IsNull(this.tableTableResources.IDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDescriptionNull() {
-                return this.IsNull(this.tableTableResources.DescriptionColumn);
             }
             
         }
