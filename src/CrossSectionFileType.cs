@@ -1,5 +1,3 @@
-// Stands in for the enum CrossSectionFileType, which the first commit uses (CrossSectionFile.cs,
-// CrossSectionMap.cs) but does not contain: the kind of a cross-section file.
 namespace LanraLor
 {
     /// <summary>

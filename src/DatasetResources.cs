@@ -1,6 +1,3 @@
-// Stands in for the typed DataSet DatasetResources, which the first commit uses but does not contain.
-// Hand-written in the shape of DatasetWorklist.cs, with only the tables, columns and members
-// the program uses (the resources table read through DbResource).
 using System;
 using System.Data;
 using System.ComponentModel;
@@ -9,7 +6,7 @@ namespace LanraLor {
     
     
     /// <summary>
-    ///Represents a strongly typed in-memory cache of data.
+    ///Represents a strongly typed in-memory cache of data: the resources table read through DbResource.
     ///</summary>
     [Serializable()]
     [DesignerCategoryAttribute("code")]

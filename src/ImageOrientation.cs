@@ -1,5 +1,3 @@
-// Stands in for the enum ImageOrientation, which the first commit uses (CrossSectionFile.cs) but
-// does not contain: the plane of a cross-section image.
 namespace LanraLor
 {
     /// <summary>

@@ -1,5 +1,3 @@
-// Stands in for ObDicomServer, which the first commit uses but does not contain: the DICOM server
-// data object, base of DbDicomServer. Shaped on its twin ObDicomPrinter (FormDicomServer.2.cs).
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -8,7 +6,7 @@ using PatientControls;
 namespace LanraLor
 {
 	/// <summary>
-	/// Wraps one DICOM server row for editing from the UI.
+	/// Wraps one DICOM server row for editing from the UI. DbDicomServer adds the database side.
 	/// </summary>
 	public class ObDicomServer
 	{

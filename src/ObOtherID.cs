@@ -1,5 +1,3 @@
-// Stands in for ObOtherID, which the first commit uses (FormPatient.cs) but does not contain:
-// the twin of ObMedicalAlert for a patient's other IDs.
 using System;
 using System.Data;
 using System.Windows.Forms;

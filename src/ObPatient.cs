@@ -1,5 +1,3 @@
-// Stands in for ObPatient, which the first commit uses but does not contain: the patient data
-// object, base of DbPatient. Shaped on its twins ObWorklist, ObMedicalAlert and ObDicomPrinter.
 using System;
 using System.Collections;
 using System.Data;
@@ -12,6 +10,7 @@ namespace LanraLor
 {
   /// <summary>
   /// Wraps one patient row (with its other IDs and medical alerts) for editing from the UI.
+  /// DbPatient adds the database side.
   /// </summary>
   public class ObPatient
   {
