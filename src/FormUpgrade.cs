@@ -122,13 +122,13 @@ namespace LanraLor
 			this.buttonImport.Location = new Point(352, 50);
 			this.buttonImport.Size = new Size(90, 24);
 			this.buttonImport.Name = "buttonImport";
-			this.buttonImport.Text = "Import";
+			this.buttonImport.Text = StringResources.GetString("IDS_WRD_IMPORT");
 			this.buttonImport.TabIndex = 3;
 			this.buttonImport.Click += new EventHandler(this.buttonImport_Click);
 			this.groupBoxImport.Controls.AddRange(new Control[] { this.labelTw5DataPath, this.textBoxTw5DataPath, this.buttonTw5DataPath, this.labelProgress, this.buttonImport });
 			this.groupBoxImport.Location = new Point(10, 96);
 			this.groupBoxImport.Size = new Size(454, 96);
-			this.groupBoxImport.Text = "Patient import";
+			this.groupBoxImport.Text = StringResources.GetString("IDS_WRD_PATIENTIMPORT");
 			this.groupBoxImport.Name = "groupBoxImport";
 			// 
 			// buttonClose

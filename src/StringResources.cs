@@ -405,6 +405,8 @@ namespace LanraLor
 			g_oStringTable.Add(IDS_WRD_POSSIBLE, oResManager.GetString(IDS_WRD_POSSIBLE));
 			g_oStringTable.Add(IDS_WRD_PATIENT, oResManager.GetString(IDS_WRD_PATIENT));
 			g_oStringTable.Add(IDS_WRD_VISIT, oResManager.GetString(IDS_WRD_VISIT));
+			g_oStringTable.Add(IDS_WRD_IMPORT, oResManager.GetString(IDS_WRD_IMPORT));
+			g_oStringTable.Add(IDS_WRD_PATIENTIMPORT, oResManager.GetString(IDS_WRD_PATIENTIMPORT));
 			g_oStringTable.Add(IDS_WRD_DESCRIPTION, oResManager.GetString(IDS_WRD_DESCRIPTION));
 			g_oStringTable.Add(IDS_WRD_PRIORITY, oResManager.GetString(IDS_WRD_PRIORITY));
 			g_oStringTable.Add(IDS_WRD_LOCATION, oResManager.GetString(IDS_WRD_LOCATION));
@@ -846,6 +848,8 @@ namespace LanraLor
 		public const string IDS_WRD_POSSIBLE						= "IDS_WRD_POSSIBLE";
 		public const string IDS_WRD_PATIENT							= "IDS_WRD_PATIENT";
 		public const string IDS_WRD_VISIT							= "IDS_WRD_VISIT";
+		public const string IDS_WRD_IMPORT							= "IDS_WRD_IMPORT";
+		public const string IDS_WRD_PATIENTIMPORT					= "IDS_WRD_PATIENTIMPORT";
 		public const string IDS_WRD_DESCRIPTION						= "IDS_WRD_DESCRIPTION";
 		public const string IDS_WRD_PRIORITY						= "IDS_WRD_PRIORITY";
 		public const string IDS_WRD_LOCATION						= "IDS_WRD_LOCATION";
