@@ -1,6 +1,3 @@
-// Stands in for the typed DataSet DatasetDicomPrinters, which the first commit uses but does not contain.
-// Hand-written in the shape of DatasetWorklist.cs, with only the tables, columns and members
-// the program uses (the DICOM printer settings of a server).
 using System;
 using System.Data;
 using System.ComponentModel;
@@ -9,7 +6,7 @@ namespace LanraLor {
     
     
     /// <summary>
-    ///Represents a strongly typed in-memory cache of data.
+    ///Represents a strongly typed in-memory cache of data: the DICOM printer settings of a server.
     ///</summary>
     [Serializable()]
     [DesignerCategoryAttribute("code")]
@@ -163,13 +160,6 @@ namespace LanraLor {
             public DataColumn DicomServers_PrimaryKeyColumn {
                 get {
                     return this.columnDicomServers_PrimaryKey;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DataColumn DataVersionColumn {
-                get {
-                    return this.columnDataVersion;
                 }
             }
             
@@ -378,13 +368,6 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DicomPrinter this[int index] {
-                get {
-                    return ((DicomPrinter)(this.Rows[index]));
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -561,21 +544,6 @@ namespace LanraLor {
                 }
                 set {
                     this[this.tableDicomPrinters.DicomServers_PrimaryKeyColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public byte[] DataVersion {
-                get {
-                    try {
-                        return ((byte[])(this[this.tableDicomPrinters.DataVersionColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'DataVersion\' in table \'TableDicomPrinters\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableDicomPrinters.DataVersionColumn] = value;
                 }
             }
             
@@ -997,11 +965,6 @@ namespace LanraLor {
                 set {
                     this[this.tableDicomPrinters.UpdateDateColumn] = value;
                 }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsDataVersionNull() {
-                return this.IsNull(this.tableDicomPrinters.DataVersionColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,6 +1,3 @@
-// Stands in for the typed DataSet DatasetImportLogs, which the first commit uses but does not contain.
-// Hand-written in the shape of DatasetWorklist.cs, with only the tables, columns and members
-// the program uses (the lines of an import log file).
 using System;
 using System.Data;
 using System.ComponentModel;
@@ -9,7 +6,7 @@ namespace LanraLor {
     
     
     /// <summary>
-    ///Represents a strongly typed in-memory cache of data.
+    ///Represents a strongly typed in-memory cache of data: the lines of an import log file.
     ///</summary>
     [Serializable()]
     [DesignerCategoryAttribute("code")]
@@ -285,21 +282,6 @@ namespace LanraLor {
             public DataColumn DestinationInfoColumn {
                 get {
                     return this.columnDestinationInfo;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Log this[int index] {
-                get {
-                    return ((Log)(this.Rows[index]));
                 }
             }
             
@@ -779,58 +761,8 @@ namespace LanraLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsPatientIDNull() {
-                return this.IsNull(this.tableLogs.PatientIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsLastNameNull() {
-                return this.IsNull(this.tableLogs.LastNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsFirstNameNull() {
-                return this.IsNull(this.tableLogs.FirstNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsBirthDateNull() {
-                return this.IsNull(this.tableLogs.BirthDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetBirthDateNull() {
-                this[this.tableLogs.BirthDateColumn] = System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSexNull() {
-                return this.IsNull(this.tableLogs.SexColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsAccessionNumberNull() {
-                return this.IsNull(this.tableLogs.AccessionNumberColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsStudyDateNull() {
                 return this.IsNull(this.tableLogs.StudyDateColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsStudyIDNull() {
-                return this.IsNull(this.tableLogs.StudyIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsModalityNull() {
-                return this.IsNull(this.tableLogs.ModalityColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsSeriesNumberNull() {
-                return this.IsNull(this.tableLogs.SeriesNumberColumn);
             }
             
         }

@@ -1,12 +1,9 @@
-// Stands in for ObOtherID, which the first commit uses (FormPatient.cs) but does not contain:
-// the twin of ObMedicalAlert for a patient's other IDs.
 using System;
 using System.Data;
 using System.Windows.Forms;
 //
 // Global usings.
 //
-using static LanraLor.DatasetPatients;
 using PatientControls; 
 
 namespace LanraLor 
@@ -26,14 +23,6 @@ namespace LanraLor
 	    public ObOtherID(DatasetPatients.PatientOtherID oid) 
 	    { 
 		    m_oOtherID = oid;
-	    }
-
-	    //
-	    // Properties.
-	    //
-	    public PatientOtherID DataRow
-	    {
-		    get {return m_oOtherID;}
 	    }
 
 	    // Start edition.
@@ -66,11 +55,6 @@ namespace LanraLor
 			    m_oOtherID.Table.Rows.Add(m_oOtherID);
 		    }
 		    return true;
-	    }
-	    // Cancel edition.
-	    public void CancelEdit() 
-	    {
-		    m_oOtherID.CancelEdit();
 	    }
 	    // Delete object.
 	    public bool Delete() 

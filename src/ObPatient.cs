@@ -1,5 +1,3 @@
-// Stands in for ObPatient, which the first commit uses but does not contain: the patient data
-// object, base of DbPatient. Shaped on its twins ObWorklist, ObMedicalAlert and ObDicomPrinter.
 using System;
 using System.Collections;
 using System.Data;
@@ -12,6 +10,7 @@ namespace LanraLor
 {
   /// <summary>
   /// Wraps one patient row (with its other IDs and medical alerts) for editing from the UI.
+  /// DbPatient adds the database side.
   /// </summary>
   public class ObPatient
   {
@@ -194,12 +193,6 @@ namespace LanraLor
         m_oPatient.Table.Rows.Add(m_oPatient);
       }
       return true;
-    }
-
-    // Cancel edition.
-    public void CancelEdit()
-    {
-      m_oPatient.CancelEdit();
     }
 
     // Accept the changes of the patient and of its other IDs and medical alerts.
