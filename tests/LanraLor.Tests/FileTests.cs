@@ -183,7 +183,7 @@ namespace LanraLor.Tests
 
 		static void RemoveServers(DatasetDicomServers oServers)
 		{
-			Ui.Run(() => { oServers.DicomServers[0].Delete(); AppGlobals.SqlAdapterDicomServers.Update(oServers); });
+			Ui.Run(() => { oServers.DicomServers.Rows[0].Delete(); AppGlobals.SqlAdapterDicomServers.Update(oServers); });
 		}
 
 		[Fact]
@@ -295,7 +295,7 @@ namespace LanraLor.Tests
 					{
 						MenuItem oSend = Start.Field<MenuItem>(oPanel, "menuItemSend");
 						Start.Call(oPanel, "menuItemSend_Popup", oSend, EventArgs.Empty);
-						oSend.MenuItems.Cast<MenuItem>().Single(m => (string)m.Tag == oServers.DicomServers[0].PrimaryKey.ToString()).PerformClick();
+						oSend.MenuItems.Cast<MenuItem>().Single(m => (string)m.Tag == ((DatasetDicomServers.DicomServer)oServers.DicomServers.Rows[0]).PrimaryKey.ToString()).PerformClick();
 					});
 				}
 				Assert.Equal(new[] { StringResources.GetString("IDS_STAT_DC_STORESUCCESS") }, Ui.Messages);
