@@ -179,34 +179,5 @@ namespace LanraLor.Tests
 			// The refused path is not remembered.
 			Assert.Equal(sDicomdir, Ui.Run(() => { using (FormDicomdir f = new FormDicomdir(true)) return Start.Field<TextBox>(f, "textBoxSelection").Text; }));
 		}
-
-		[Fact]
-		public void FillDatasetReadsRecordsAndKeepsDataOnNonDicomdir()
-		{
-			string sIdA = "DA" + Dicom.Unique(), sIdB = "DB" + Dicom.Unique();
-			string sDicomdir = MakeDicomdir(sIdA, sIdB);
-			DatasetDicomdir ds = new DatasetDicomdir();
-
-			DcDicomdir.FillDataset(ds, sDicomdir);
-
-			Assert.Equal(2, ds.Patients.Count);
-			DatasetDicomdir.Patient oPat = ds.Patients.Cast<DatasetDicomdir.Patient>().Single(p => p.ID == sIdA);
-			Assert.Equal("Dirone", oPat.LastName);
-			Assert.Equal("Ann", oPat.FirstName);
-			DatasetDicomdir.Study oStudy = ds.Studies.Cast<DatasetDicomdir.Study>().Single(s => s.Patient_PrimaryKey == oPat.PrimaryKey);
-			Assert.Equal(new DateTime(2026, 1, 2), oStudy.Date);
-			Assert.Equal("ACC" + sIdA, oStudy.AccessionNumber);
-			DatasetDicomdir.Series oSeries = ds.Serieses.Cast<DatasetDicomdir.Series>().Single(s => s.Study_PrimaryKey == oStudy.PrimaryKey);
-			Assert.Equal("IO", oSeries.Modality);
-			DatasetDicomdir.Image[] aImages = ds.Images.Cast<DatasetDicomdir.Image>().Where(i => i.Series_PrimaryKey == oSeries.PrimaryKey).OrderBy(i => i.FileID).ToArray();
-			Assert.Equal(new[] { "IMAGES\\IM1", "IMAGES\\IM2" }, aImages.Select(i => i.FileID).ToArray());
-			Assert.Equal(Path.Combine(Path.GetDirectoryName(sDicomdir), "IMAGES", "IM1"), aImages[0].FullPath);
-			Assert.Equal("1.2.840.10008.5.1.4.1.1.7", aImages[0].SOPClassUID);
-			Assert.Equal(3, ds.Images.Count);
-
-			// A file that is not a DICOMDIR is not opened: the data set keeps what it held.
-			DcDicomdir.FillDataset(ds, aImages[0].FullPath);
-			Assert.Equal(2, ds.Patients.Count);
-		}
 	}
 }

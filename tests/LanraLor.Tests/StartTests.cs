@@ -33,6 +33,8 @@ namespace LanraLor.Tests
 				Assert.True(oMain.Visible);
 				Assert.Contains(AppGlobals.License.TitleInfo, oMain.Text);
 				Assert.False(AppGlobals.DatabaseConnection.HasError, AppGlobals.DatabaseConnection.ErrorMessage);
+				// integrated security fails here: the start falls back to the SQL login
+				Assert.Equal(StringResources.GetString("IDS_STR_SQLSERVERAUTHENTICATION"), AppGlobals.DatabaseConnection.Authentication);
 				StatusBarPanel oState = Start.Field<StatusBarPanel>(oMain, "statusBarPanelConnectionState");
 				Assert.Equal(String.Format(StringResources.GetString("IDS_STR_CONNECTEDTO"), AppGlobals.DatabaseConnection.SqlConnection.DataSource), oState.Text);
 				TreeView oTree = Start.Field<TreeView>(oMain, "treeViewFolders");

@@ -290,9 +290,31 @@ namespace LanraLor.Tests
 				});
 				Assert.Equal(sName, AppGlobals.PhysicianName);
 				Assert.Equal(AppEnums.FolderType.Database, AppGlobals.DefaultFolder);
-				// FormMain.InitializeAppGlobals (step 0) reads these at the next start
-				Assert.Equal(sName, new HKCURegistryEntry("TW\\", AppConstants.KEY_DOCTOR).GetStringValue(string.Empty));
-				Assert.Equal((int)AppEnums.FolderType.Database, new HKCURegistryEntry("TrophyPatient\\", AppConstants.KEY_PREFERENCES).GetIntValue(AppConstants.KEY_DEFAULTFOLDER, -1));
+
+				// The start's first step (FormMain.InitializeAppGlobals) reads them back; what else
+				// it makes anew is put back afterwards.
+				AppGlobals.PhysicianName = string.Empty;
+				AppGlobals.DefaultFolder = AppEnums.FolderType.Worklist;
+				DbConnection oConnection = AppGlobals.DatabaseConnection;
+				DcStoreServer oServer = AppGlobals.StoreServer;
+				LicenseInfo oLicense = AppGlobals.License;
+				string sExe = AppGlobals.ExeDirectory;
+				bool bRunning = oServer.Running;
+				Ui.Run(() =>
+				{
+					try { oMain.InitializeAppGlobals(0); }
+					finally
+					{
+						FormSqlException.SqlExceptionHandler -= (FormSqlException.SqlExceptionDelegate)Delegate.CreateDelegate(typeof(FormSqlException.SqlExceptionDelegate), oMain, "SqlExceptionHandler");
+						AppGlobals.DatabaseConnection = oConnection;
+						AppGlobals.StoreServer = oServer;
+						AppGlobals.License = oLicense;
+						AppGlobals.ExeDirectory = sExe;
+						if (bRunning) oServer.Start();
+					}
+				});
+				Assert.Equal(sName, AppGlobals.PhysicianName);
+				Assert.Equal(AppEnums.FolderType.Database, AppGlobals.DefaultFolder);
 			}
 			finally
 			{

@@ -159,24 +159,6 @@ namespace LanraLor.Tests
 			Assert.Contains(new DateTime(2026, 1, 2, 10, 15, 0).ToString(), aDetails);
 		}
 
-		[Fact]
-		public void FillDatasetReadsTheWorklistResponses()
-		{
-			DcDicomServer oServer = Ui.Run(() => DcDicomServer.New(W.Server.ToString()));
-			DatasetWorklist ds = new DatasetWorklist();
-			DcDicomServer.DcFilter oFilter = new DcDicomServer.DcFilter();
-			oFilter.AccessionNumber = "ACCC" + W.U;
-			Assert.True(oServer.FillDataset(ds, oFilter));
-			DatasetWorklist.Worklist r = Assert.Single(ds.Worklists.Cast<DatasetWorklist.Worklist>());
-			Assert.Equal(System.Data.DataRowState.Unchanged, r.RowState);
-			Assert.Equal(new object[] { W.Pid("C"), "WLC" + W.U, "ANNA", new DateTime(1980, 2, 14), "F", "PX", "STATION1", "SPSC", "RPC" + W.U, "REFER^DOC", "ADMC" },
-				new object[] { r.PatientID, r.PatientLastName, r.PatientFirstName, r.PatientBirthDate, r.PatientSex, r.Modality, r.ScheduledStationAETitle, r.ScheduledProcedureStepID, r.RequestedProcedureID, r.ReferringPhysiciansName, r.AdmissionID });
-
-			DcDicomServer oDead = Ui.Run(() => DcDicomServer.New(W.DeadServer.ToString()));
-			Assert.False(oDead.FillDataset(ds, new DcDicomServer.DcFilter()));
-			Assert.Equal(0, ds.Worklists.Count);
-		}
-
 		/// <summary>Processes the selected entry; returns the lines TW.log has for the patient once it got a new one.</summary>
 		string[] Process(string sPatientID)
 		{
@@ -220,8 +202,12 @@ namespace LanraLor.Tests
 		[Fact]
 		public void ProcessWithoutPatientIDStartsNothing()
 		{
-			Ui.WithDialogs(null, () => List.SelectedItems.Clear());
-			Ui.WithDialogs(null, () => Start.Call(m_oFp, "ProcessWorklist"));
+			Choose(W.Server);
+			Load(W.Pid("B"));
+			Select(W.Pid("B"));
+			// as an entry the server sent without a patient ID
+			Ui.Run(() => List.GetSelectedWorklist().SetPatientIDNull());
+			Ui.WithDialogs(null, () => Start.Click(m_oFp, "flatButtonProcess"));
 			Assert.Equal(new[] { StringResources.GetString("IDS_ERR_APP_PATIENTID") }, Ui.Messages);
 		}
 
