@@ -266,6 +266,10 @@ namespace LanraLor.Tests
 			Import(NewImage(sId, "Cross^Section"));
 			string sCapture = Path.Combine(PatientFolder(sId), "Captures", "b_loc_ax.dcm");
 			Directory.CreateDirectory(Path.GetDirectoryName(sCapture));
+			// a file that is not an image, opened with its own program (Mono opens only executables)
+			string sOther = Path.Combine(PatientFolder(sId), "notes.xyz");
+			File.WriteAllText(sOther, "#!/bin/sh\nexit 0\n");
+			Dicom.Run("chmod", "+x \"" + sOther + "\"");
 			Dicom.MakeImage(sCapture, sId, "Cross^Section", "1.2.3.7.1", "1.2.3.7.2", "1.2.3.7.3", "CT",
 				"(0002,0002) UI 1.2.840.10008.5.1.4.1.1.13.1.2", "(0008,0016) UI 1.2.840.10008.5.1.4.1.1.13.1.2",
 				"(0008,0008) CS [ORIGINAL\\PRIMARY\\LOCALIZER\\X\\AXIAL]");
@@ -280,14 +284,16 @@ namespace LanraLor.Tests
 				Ui.Run(() =>
 				{
 					foreach (ListViewItem i in Start.Field<DataListViewFile>(oPanel, "listViewFile").Items)
-						i.Selected = ((DatasetFiles.File)((PatientControls.DataListViewItem)i.Tag).DataRow).FilePath == sCapture;
+						i.Selected = ((DatasetFiles.File)((PatientControls.DataListViewItem)i.Tag).DataRow).FilePath == sCapture || ((DatasetFiles.File)((PatientControls.DataListViewItem)i.Tag).DataRow).FileName == "notes.xyz";
 				});
 
+				Assert.Equal(2, Ui.Run(() => Start.Field<DataListViewFile>(oPanel, "listViewFile").SelectedItems.Count));
 				string sLog = Path.Combine(AppImaging.Path, "TW.log");
 				Ui.WithDialogs(null, () => Start.Click(oPanel, "menuItemOpen"));
 				for (int i = 0; i < 50 && !File.ReadAllText(sLog).Contains("[" + sCapture + "]"); i++)
 					Thread.Sleep(100);
-				Assert.Contains("[" + sCapture + "]", File.ReadAllText(sLog));
+				// the cross section alone, where it lies (the panel's other file, not an image, is not passed)
+				Assert.EndsWith("[/NAME=Cross, Section [" + sId + "]] [" + sCapture + "]", File.ReadAllLines(sLog).Last(l => l.Contains("[/ID=" + sId + "]")));
 
 				using (new Peer("storescp", "-aet CROSS -od \"" + sReceived + "\" " + iPort, iPort))
 				{
