@@ -97,15 +97,9 @@ namespace LanraLor.Tests
 		static Guid AddServer(string sName, string sAe, int iPort, bool bPatientRoot)
 		{
 			DatasetDicomServers ds = new DatasetDicomServers();
-			DatasetDicomServers.DicomServer r = ds.DicomServers.NewDicomServer();
-			foreach (System.Data.DataColumn c in ds.DicomServers.Columns)
-				if (c.DataType == typeof(bool)) r[c] = false;
-			r.PrimaryKey = Guid.NewGuid();
-			r.UserName = sName; r.Description = string.Empty;
-			r.CallingAeTitle = "LANRALOR"; r.CalledAeTitle = sAe; r.CalledIpAddress = "127.0.0.1"; r.CalledPortNumber = iPort;
-			r.Enabled = true; r.VerificationServer = true; r.QueryRetrieveServer = true; r.PatientRootModel = bPatientRoot;
-			r.CreateDate = r.UpdateDate = DateTime.Now;
-			ds.DicomServers.Rows.Add(r);
+			DatasetDicomServers.DicomServer r = Dicom.NewServer(ds, Guid.NewGuid(), sName, sAe, iPort);
+			r.Description = string.Empty;
+			r.VerificationServer = true; r.QueryRetrieveServer = true; r.PatientRootModel = bPatientRoot;
 			AppGlobals.SqlAdapterDicomServers.Update(ds);
 			return r.PrimaryKey;
 		}

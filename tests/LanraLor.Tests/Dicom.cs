@@ -24,6 +24,27 @@ namespace LanraLor.Tests
 			return sPath;
 		}
 
+		/// <summary>
+		/// An enabled entry for a DICOM peer on 127.0.0.1 with every flag off, added to ds as the
+		/// DICOM servers panel writes it; the caller sets the flags of its use.
+		/// </summary>
+		public static DatasetDicomServers.DicomServer NewServer(DatasetDicomServers ds, Guid oKey, string sName, string sAe, int iPort)
+		{
+			DatasetDicomServers.DicomServer oRow = ds.DicomServers.NewDicomServer();
+			foreach (System.Data.DataColumn c in ds.DicomServers.Columns)
+				if (c.DataType == typeof(bool)) oRow[c] = false;
+			oRow.PrimaryKey = oKey;
+			oRow.UserName = sName;
+			oRow.CallingAeTitle = "LANRALOR";
+			oRow.CalledAeTitle = sAe;
+			oRow.CalledIpAddress = "127.0.0.1";
+			oRow.CalledPortNumber = iPort;
+			oRow.Enabled = true;
+			oRow.CreateDate = oRow.UpdateDate = DateTime.Now;
+			ds.DicomServers.Rows.Add(oRow);
+			return oRow;
+		}
+
 		/// <summary>A unique value for IDs and UIDs of one test.</summary>
 		public static string Unique()
 		{

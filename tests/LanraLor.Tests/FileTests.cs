@@ -163,20 +163,9 @@ namespace LanraLor.Tests
 		static DatasetDicomServers AddServer(string sName, string sAe, int iPort, bool bDistribution)
 		{
 			DatasetDicomServers oServers = new DatasetDicomServers();
-			DatasetDicomServers.DicomServer oServer = oServers.DicomServers.NewDicomServer();
-			foreach (System.Data.DataColumn c in oServers.DicomServers.Columns)
-				if (c.DataType == typeof(bool)) oServer[c] = false;
-			oServer.PrimaryKey = Guid.NewGuid();
-			oServer.UserName = sName;
-			oServer.CallingAeTitle = "LANRALOR";
-			oServer.CalledAeTitle = sAe;
-			oServer.CalledIpAddress = "127.0.0.1";
-			oServer.CalledPortNumber = iPort;
-			oServer.Enabled = true;
+			DatasetDicomServers.DicomServer oServer = Dicom.NewServer(oServers, Guid.NewGuid(), sName, sAe, iPort);
 			oServer.DistributionServer = bDistribution;
 			oServer.StorageServer = !bDistribution;
-			oServer.CreateDate = oServer.UpdateDate = DateTime.Now;
-			oServers.DicomServers.Rows.Add(oServer);
 			Ui.Run(() => AppGlobals.SqlAdapterDicomServers.Update(oServers));
 			return oServers;
 		}

@@ -269,8 +269,7 @@ namespace LanraLor.Tests
 			string sFile = Directory.GetFiles(sFolder, "DSIO_*.xml").Single();
 			DatasetPatients oExported = new DatasetPatients();
 			oExported.ReadXml(sFile);
-			int nPatients = Ui.Run(() => DbPatient.FillDataset(AppGlobals.SqlAdapterPatients, new DatasetPatients()));
-			Assert.Equal(nPatients, oExported.Patients.Count);
+			Assert.Equal(PatientCount(), oExported.Patients.Count);
 		}
 
 		[Fact]

@@ -60,18 +60,8 @@ namespace LanraLor.Tests
 
 		static void AddServer(DatasetDicomServers ds, Guid oKey, string sName, int iPort)
 		{
-			DatasetDicomServers.DicomServer oRow = ds.DicomServers.NewDicomServer();
-			foreach (System.Data.DataColumn c in ds.DicomServers.Columns)
-				if (c.DataType == typeof(bool)) oRow[c] = false;
-			oRow.PrimaryKey = oKey;
-			oRow.UserName = sName;
-			oRow.CallingAeTitle = "LANRALOR";
-			oRow.CalledAeTitle = AE;
-			oRow.CalledIpAddress = "127.0.0.1";
-			oRow.CalledPortNumber = iPort;
-			oRow.Enabled = oRow.VerificationServer = oRow.WorklistServer = true;
-			oRow.CreateDate = oRow.UpdateDate = DateTime.Now;
-			ds.DicomServers.Rows.Add(oRow);
+			DatasetDicomServers.DicomServer oRow = Dicom.NewServer(ds, oKey, sName, AE, iPort);
+			oRow.VerificationServer = oRow.WorklistServer = true;
 		}
 
 		public void Dispose()
