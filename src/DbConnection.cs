@@ -872,6 +872,7 @@ namespace LanraLor
 								// are still pending.
 								oResource.Value = CST_REQUIRED_DBVERSION.ToString();
 								oResource.Update();
+								m_nDbVersion = CST_REQUIRED_DBVERSION;
 							}
 							oResource = new DbResource(AppEnums.ResourceId.DbAppVersion);
 							if (oResource.Exists)

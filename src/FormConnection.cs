@@ -351,6 +351,9 @@ namespace LanraLor
 			m_oConnection.DeconnectionMode = checkBoxDeconnectionMode.Checked;
 			m_oConnection.SaveSettings();
 			m_oConnection.SaveResources();
+			// Outside disconnection mode the connection stays open, as the start leaves it.
+			if (!m_oConnection.DeconnectionMode)
+				m_oConnection.Open();
 			WAITING.OFF();
 
 			DialogResult = DialogResult.OK;

@@ -300,11 +300,10 @@ namespace PatientControls
 				oLabel.Name			= "labelText";
 				oLabel.Text			= (sText == null) ? string.Empty : sText;
 				oLabel.Location		= new Point(nLeft, 12);
-				oLabel.MaximumSize	= new Size(480, 0);
-				oLabel.AutoSize	= true;
 				oForm.Controls.Add(oLabel);
 
 				Size oTextSize = TextRenderer.MeasureText(oLabel.Text, oLabel.Font, new Size(480, 0), TextFormatFlags.WordBreak);
+				oLabel.Size			= oTextSize;
 				int nTop = 12 + Math.Max(oTextSize.Height, 32) + 12;
 				int nWidth = Math.Max(nLeft + oTextSize.Width + 12, 280);
 

@@ -84,10 +84,23 @@ namespace LanraLor.Tests
 				Assert.Equal(sNew, Resource(AppEnums.ResourceId.RootDirectory));
 				Assert.Equal(sNew, AppGlobals.DatabaseRootDataPath);
 				Assert.False(Connection.HasError);
+
+				// disconnection mode on, then off: closed, then open as the start leaves it
+				StatusBarPanel oState = Start.Field<StatusBarPanel>(oMain, "statusBarPanelConnectionState");
+				foreach (bool bMode in new[] { true, false })
+				{
+					Dialog<FormConnection>("menuItemDbConfiguration", oForm =>
+					{
+						Ui.Find<CheckBox>(oForm, "checkBoxDeconnectionMode").Checked = bMode;
+						Click(oForm, "buttonValidate");
+					});
+					Assert.Equal(!bMode, Ui.Run(() => Connection.IsOpen));
+				}
+				Assert.Equal(String.Format(StringResources.GetString("IDS_STR_CONNECTEDTO"), Connection.SqlConnection.DataSource), Ui.Run(() => oState.Text));
 			}
 			finally
 			{
-				Ui.Run(() => { Connection.DataPath = sOld; Connection.SaveResources(); });
+				Ui.Run(() => { Connection.DataPath = sOld; Connection.DeconnectionMode = false; Connection.SaveResources(); Connection.Open(); });
 			}
 		}
 
@@ -210,6 +223,26 @@ namespace LanraLor.Tests
 			finally
 			{
 				Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = DbConnection.CST_REQUIRED_DBVERSION.ToString(); o.Update(); Connection.Test(); });
+			}
+		}
+
+		[Fact]
+		public void UpgradeAtStartHoldsTheVersionItWrote()
+		{
+			FormMain oMain = Start.Main;
+			string sTitle = Ui.Run(() => oMain.Text);
+			Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = "1"; o.Update(); });
+			try
+			{
+				// the start again: the upgrade is asked, confirmed and run
+				Ui.WithDialogs(null, () => Start.Call(oMain, "FormMain_Load", oMain, EventArgs.Empty));
+				Assert.Contains(StringResources.GetString("IDS_ASK_DB_UPDATE"), Ui.Messages);
+				Assert.False(Connection.HasError);
+				Assert.Equal(DbConnection.CST_REQUIRED_DBVERSION.ToString(), Ui.Run(() => new AppInfo().Db_Version));
+			}
+			finally
+			{
+				Ui.Run(() => { oMain.Text = sTitle; DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = DbConnection.CST_REQUIRED_DBVERSION.ToString(); o.Update(); Connection.Test(); });
 			}
 		}
 
