@@ -303,7 +303,9 @@ namespace PatientControls
 				oForm.Controls.Add(oLabel);
 
 				Size oTextSize = TextRenderer.MeasureText(oLabel.Text, oLabel.Font, new Size(480, 0), TextFormatFlags.WordBreak);
-				oLabel.Size			= oTextSize;
+				// Sized as measured, so that it wraps (Mono's AutoSize label does not); a little more
+				// height keeps the last line's descent.
+				oLabel.Size			= oTextSize + new Size(0, 3);
 				int nTop = 12 + Math.Max(oTextSize.Height, 32) + 12;
 				int nWidth = Math.Max(nLeft + oTextSize.Width + 12, 280);
 
