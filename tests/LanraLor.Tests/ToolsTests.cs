@@ -193,7 +193,7 @@ namespace LanraLor.Tests
 		{
 			FormMain oMain = Start.Main;
 			int nPatients = PatientCount();
-			Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = "1"; o.Update(); Connection.Test(); });
+			SetDbVersion("1");
 			try
 			{
 				// refused: the database is left as it is
@@ -222,7 +222,7 @@ namespace LanraLor.Tests
 			}
 			finally
 			{
-				Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = DbConnection.CST_REQUIRED_DBVERSION.ToString(); o.Update(); Connection.Test(); });
+				SetDbVersion(DbConnection.CST_REQUIRED_DBVERSION.ToString());
 			}
 		}
 
@@ -231,7 +231,7 @@ namespace LanraLor.Tests
 		{
 			FormMain oMain = Start.Main;
 			string sTitle = Ui.Run(() => oMain.Text);
-			Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = "1"; o.Update(); });
+			SetDbVersion("1");
 			try
 			{
 				// the start again: the upgrade is asked, confirmed and run
@@ -242,8 +242,15 @@ namespace LanraLor.Tests
 			}
 			finally
 			{
-				Ui.Run(() => { oMain.Text = sTitle; DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = DbConnection.CST_REQUIRED_DBVERSION.ToString(); o.Update(); Connection.Test(); });
+				Ui.Run(() => oMain.Text = sTitle);
+				SetDbVersion(DbConnection.CST_REQUIRED_DBVERSION.ToString());
 			}
+		}
+
+		/// <summary>Writes the database version resource and tests the connection, which reads it.</summary>
+		static void SetDbVersion(string sVersion)
+		{
+			Ui.Run(() => { DbResource o = new DbResource(AppEnums.ResourceId.DbVersion); o.Value = sVersion; o.Update(); Connection.Test(); });
 		}
 
 		static int PatientCount()
