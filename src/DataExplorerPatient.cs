@@ -271,8 +271,8 @@ namespace LanraLor
         Cursor.Current = Cursors.WaitCursor;
 
         BeginUpdate();
-        // Unlike Fill and Reset, these batch methods use m_oRootNode without checking it for null.
-        m_oRootNode.TreeView.BeginUpdate();
+        // Like Fill and Reset, these batch methods skip the tree when m_oRootNode is null.
+        if (m_oRootNode != null) m_oRootNode.TreeView.BeginUpdate();
         foreach (ListViewItem oLstItem in oListViewItems)
         {
           DataExplorerPatientItem oItem = oLstItem.Tag as DataExplorerPatientItem;
@@ -289,7 +289,7 @@ namespace LanraLor
             }
           }
         }
-        m_oRootNode.TreeView.EndUpdate();
+        if (m_oRootNode != null) m_oRootNode.TreeView.EndUpdate();
         EndUpdate();
       }
     }
@@ -305,7 +305,7 @@ namespace LanraLor
         Update();
         Cursor.Current = Cursors.WaitCursor;
         BeginUpdate();
-        m_oRootNode.TreeView.BeginUpdate();
+        if (m_oRootNode != null) m_oRootNode.TreeView.BeginUpdate();
         foreach (ListViewItem oLstItem in oListViewItems)
         {
           DataExplorerPatientItem oItem = oLstItem.Tag as DataExplorerPatientItem;
@@ -320,13 +320,13 @@ namespace LanraLor
               {
                 // The tree node and list item are removed only for patients whose Remove
                 // succeeded. Failures stay visible.
-                m_oRootNode.Nodes.Remove(oItem.TreeNode);
+                if (m_oRootNode != null) m_oRootNode.Nodes.Remove(oItem.TreeNode);
                 oLstItem.Remove();
               }
             }
           }
         }
-        m_oRootNode.TreeView.EndUpdate();
+        if (m_oRootNode != null) m_oRootNode.TreeView.EndUpdate();
         EndUpdate();
       }
     }
@@ -340,7 +340,7 @@ namespace LanraLor
         Cursor.Current = Cursors.WaitCursor;
 
         BeginUpdate();
-        m_oRootNode.TreeView.BeginUpdate();
+        if (m_oRootNode != null) m_oRootNode.TreeView.BeginUpdate();
         foreach (ListViewItem oLstItem in oListViewItems)
         {
           DataExplorerPatientItem oItem = oLstItem.Tag as DataExplorerPatientItem;
@@ -354,13 +354,13 @@ namespace LanraLor
               if (oPatient.Restore(m_oSqlAdapterPatients, AppGlobals.SqlAdapterOtherIDs, AppGlobals.SqlAdapterMedicalAlerts))
               {
                 // A restored patient leaves this list, the same way a removed one does.
-                m_oRootNode.Nodes.Remove(oItem.TreeNode);
+                if (m_oRootNode != null) m_oRootNode.Nodes.Remove(oItem.TreeNode);
                 oLstItem.Remove();
               }
             }
           }
         }
-        m_oRootNode.TreeView.EndUpdate();
+        if (m_oRootNode != null) m_oRootNode.TreeView.EndUpdate();
 
         EndUpdate();
       }
