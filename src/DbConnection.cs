@@ -867,12 +867,11 @@ namespace LanraLor
 							oResource = new DbResource(AppEnums.ResourceId.DbVersion);
 							if (oResource.Exists)
 							{
-								// Stores the final required version after each script, not i, so
-								// the database records the target version even while later scripts
-								// are still pending.
-								oResource.Value = CST_REQUIRED_DBVERSION.ToString();
+								// Stores the version reached by this script, so pending scripts
+								// are run again on the next update.
+								oResource.Value = i.ToString();
 								oResource.Update();
-								m_nDbVersion = CST_REQUIRED_DBVERSION;
+								m_nDbVersion = i;
 							}
 							oResource = new DbResource(AppEnums.ResourceId.DbAppVersion);
 							if (oResource.Exists)
