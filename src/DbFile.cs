@@ -166,7 +166,7 @@ namespace LanraLor
           oDataTable.EnforceConstraints = false;
           oPatient = DbPatient.Find(AppGlobals.SqlAdapterPatients, oDataTable, m_oItem.PatientID);
           // An unknown PatientID creates a new patient from this file's data. If that save fails,
-          // bOK is false: nothing is copied, and the status stays Success with an empty message.
+          // bOK is false: nothing is copied, and the status is Error.
           if (oPatient == null)
           {
             DbPatient oDBPatient = null;
@@ -249,6 +249,14 @@ namespace LanraLor
             }
 
             oLine.Add(ImportLogFile.ToLogString(this));
+          }
+          else
+          {
+            sMsg = StringResources.GetTitledString("IDS_WRD_PATIENT") + oPatient.ToShortString();
+            oLine.Add(CST_IMPORT_ERROR);
+            oLine.Add(m_oItem.FileName);
+            oLine.Add(sMsg);
+            nImport = ImportStatus.Error;
           }
         }
         else
