@@ -151,8 +151,12 @@ public abstract class DbObject
 				//-----------
 				LinkedDataTable.DataSet.Merge(ds);
 				// Merging the updated copy back brings in the values set by the database.
-				// AcceptChanges then commits the whole DataSet, including rows of other tables.
-				LinkedDataTable.DataSet.AcceptChanges();
+				// AcceptChanges then commits only the rows of this table in the saved state.
+				DataRow[] rows = new DataRow[LinkedDataTable.Rows.Count];
+				LinkedDataTable.Rows.CopyTo(rows, 0);
+				foreach(DataRow row in rows)
+					if(row.RowState == state)
+						row.AcceptChanges();
 			}
 		}
 	}						
