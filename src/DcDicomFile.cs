@@ -54,7 +54,7 @@ namespace LanraLor{
 
 
 		public bool Open(){
-			if(m_oRootNode == null){
+			if(m_oRootNode == null || m_oRootNode.NodePointer == (IntPtr)0){
 				if(DcmAcc32.IsDicomFile(m_sFilename) != 0){
 
 					IntPtr pointer = DcmAcc32.OpenDataSetFile(m_sFilename,64u);
@@ -65,7 +65,7 @@ namespace LanraLor{
 				}
 			}
 
-			return (m_oRootNode != null);
+			return (m_oRootNode != null && m_oRootNode.NodePointer != (IntPtr)0);
 		}
 
 
