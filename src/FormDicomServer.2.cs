@@ -206,6 +206,8 @@ namespace LanraLor
 					ObCore.ClearErrors(m_oServer.Dataset);
 				}
 			}
+			// Fin du message d'attente
+			WAITING.OFF();
 		}
 		private void buttonCancel_Click(object sender, System.EventArgs e)
 		{
@@ -411,7 +413,16 @@ namespace LanraLor
 					if (oDbPrinter != null)
 					{
 						oDbPrinter.BeginEdit(bCreation);
-						oDbPrinter.ReadXML(textBoxPrinterConfig.Text);
+						try
+						{
+							oDbPrinter.ReadXML(textBoxPrinterConfig.Text);
+						}
+						catch (System.Exception)
+						{
+							oDbPrinter.CancelEdit();
+							PatientControls.ERROR.SHOW(this, StringResources.GetString("IDS_ERR_DC_PRT_EXPORT_FILE"));
+							return false;
+						}
 						// The result of the printer save becomes the overall result. If it fails,
 						// the server row has already been saved.
 						bResult = oDbPrinter.EndEdit(bCreation, m_oServer.DataRow.PrimaryKey, AppGlobals.SqlAdapterDicomPrinters);
@@ -821,6 +832,7 @@ namespace LanraLor
 			bool bResult = false;
 			System.Xml.XmlTextReader xr = new System.Xml.XmlTextReader(sFileName);
 			xr.XmlResolver = null;
+			xr.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
 
 			try
 			{
