@@ -527,7 +527,7 @@ namespace LanraLor
 			WAITING.ON(String.Format(StringResources.GetString("IDS_WAIT_FILE_PROCESSING") + e.Name));
 			// Retries every 10 ms until the created file can be moved away. A file still being
 			// written throws, and the exception is swallowed so the loop tries again. If the file
-			// disappears, the loop never ends.
+			// disappears, the loop stops.
 			while (true)
 			{
 				Thread.Sleep(10);
@@ -536,7 +536,9 @@ namespace LanraLor
 					if (File.Exists(e.FullPath))
 					{
 						// backup the file
-						string sTempFile = GetTempName(Path.Combine(Path.GetDirectoryName(e.FullPath), "Trash"), "IM_", string.Empty);
+						string sTrashDir = Path.Combine(Path.GetDirectoryName(e.FullPath), "Trash");
+						Directory.CreateDirectory(sTrashDir);
+						string sTempFile = GetTempName(sTrashDir, "IM_", string.Empty);
 						File.Move(e.FullPath, sTempFile);
 						DcDicomFile oDicomFile = new DcDicomFile(sTempFile);
 						if (oDicomFile.Open())
@@ -546,8 +548,8 @@ namespace LanraLor
 							}
 							oDicomFile.Close();
 						}
-						break;
 					}
+					break;
 				}
 				catch (Exception)
 				{
