@@ -961,10 +961,10 @@ namespace LanraLor {
 					textBoxStudyInstanceUID.Text = string.Empty;
 					dtPickerProcedureStepStartDate.Value = System.DateTime.Today;
 					dtPickerProcedureStepStartDate.MinDate = System.DateTime.Today;
-					// The time picker keeps today's date in its value, so this MinDate keeps the
-					// shown time at or after the moment the dialog loaded.
+					// The time picker keeps today's date in its value, so this MinDate lets any
+					// time of day be chosen, whatever day the date picker holds.
 					dtPickerProcedureStepStartTime.Value = System.DateTime.Now;
-					dtPickerProcedureStepStartTime.MinDate = System.DateTime.Now;
+					dtPickerProcedureStepStartTime.MinDate = System.DateTime.Today;
 					comboBoxModality.Text = CST_MODALITY;
 					textBoxPerformingPhysician.Text = AppGlobals.PhysicianName;
 					textBoxPerformingPhysician.Tag = AppGlobals.PhysicianName;					
@@ -996,9 +996,9 @@ namespace LanraLor {
 					}
 					// 0 stands for "no weight". A weight that fails to convert also shows as 0,
 					// and FormToData saves 0 as null.
-					int weight = 0;
+					decimal weight = 0;
 					if(!m_oWorklist.DataRow.IsPatientWeightNull()) {
-						try { weight = System.Convert.ToInt32(m_oWorklist.DataRow.PatientWeight); } catch { weight = 0; }
+						try { weight = decimal.Parse(m_oWorklist.DataRow.PatientWeight.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture); } catch { weight = 0; }
 					}
 					numericUpDownPatientWeight.Value = weight;
                     textBoxPatientState.Text = (m_oWorklist.DataRow.IsPatientStateNull()) ? string.Empty : m_oWorklist.DataRow.PatientState;
@@ -1064,7 +1064,7 @@ namespace LanraLor {
 				else { m_oWorklist.DataRow.SetPatientBirthDateNull(); }
 				// A weight of 0 writes null rather than "0". This keeps the round trip with
 				// DataToForm, where null loads as 0.
-				if(numericUpDownPatientWeight.Value != 0) { m_oWorklist.DataRow.PatientWeight = numericUpDownPatientWeight.Value.ToString(); }
+				if(numericUpDownPatientWeight.Value != 0) { m_oWorklist.DataRow.PatientWeight = numericUpDownPatientWeight.Value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 				else { m_oWorklist.DataRow.SetPatientWeightNull(); }
 				m_oWorklist.DataRow.PatientState = textBoxPatientState.Text.Trim();
 				// A "\" typed inside an alert line is kept as it is. When reloaded it splits that
