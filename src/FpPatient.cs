@@ -1670,9 +1670,9 @@ namespace LanraLor
 			DatasetPatients.Patient p = this.explorerPatient.GetSelectedPatient();
             if (p != null )
 			{
-                // This is only null-guarded on PhotoIDFileName. Unlike PreviewPatient, it neither
+                // This is only null-guarded on PhotoIDFileName and DataDirectory. Unlike PreviewPatient, it neither
                 // catches exceptions nor checks that the file exists.
-                pictureBoxExtPhotoID.FileName = p.IsPhotoIDFileNameNull() ? string.Empty : Path.Combine(Path.Combine(AppGlobals.DatabaseConnection.DataPath, p.DataDirectory), p.PhotoIDFileName);
+                pictureBoxExtPhotoID.FileName = (p.IsPhotoIDFileNameNull() || p.IsDataDirectoryNull()) ? string.Empty : Path.Combine(Path.Combine(AppGlobals.DatabaseConnection.DataPath, p.DataDirectory), p.PhotoIDFileName);
 			}
 		}
 
