@@ -341,7 +341,7 @@ public class ObFile
 
 					case ElementIdType.ReferencedImageSequence 		: //0008, 1140
 					
-						if((oChildNode = oNode.ItemChildNode(0,ElementIdType.ImageBoxContentSequence)) != null)					
+						if((oChildNode = oNode.ItemChildNode(0,ElementIdType.ReferencedSOPInstanceUID)) != null)					
 							m_oItem.ReferencedSOPInstanceUID = oChildNode.StringValue;
 												
 						break;
@@ -664,7 +664,7 @@ public class ObFile
 				
 				// If exact uncompressed size or more is occupied, then file is said to be uncompressed, else compression is unkown yet and let the readers sniff the type
 				// -----------------------------------------------------------------------------------------------------------------------------------------------------
-				if((bufferSize * 2/3) > fileSize)
+				if(fileSize >= (bufferSize * 2/3))
 					eCompression = E_COMPRESSION_TYPE.UNCOMPRESSED;
 				
 			}

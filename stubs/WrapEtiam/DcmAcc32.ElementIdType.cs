@@ -50,6 +50,7 @@ namespace WrapEtiam
 			OperatorNameId = 0x00081070,
 			ManufacturerModelName = 0x00081090,
 			ReferencedImageSequence = 0x00081140,
+			ReferencedSOPInstanceUID = 0x00081155,
 			PatientName = 0x00100010,
 			PatientNameId = PatientName,
 			PatientID = 0x00100020,
@@ -123,7 +124,6 @@ namespace WrapEtiam
 			ProcedureDescriptionId = 0x00321060,
 			StudyCommentsId = 0x00324000,
 			ReconstructionMethodId = 0x00541103,
-			ImageBoxContentSequence = 0x21300040,
 
 			// Vendor attributes: their tags are not known here, so they are numbered in the private
 			// group 00F9 and never match a standard attribute.
