@@ -293,6 +293,7 @@ namespace LanraLor
                     ObCore.ClearErrors(m_oPatient.Dataset);
                 }
             }
+            WAITING.OFF();
         }
 
         private void buttonCancel_Click(object sender, System.EventArgs e)
