@@ -197,11 +197,11 @@ namespace LanraLor.Tests
 			finally { Ui.Run(() => { oTransfer.Checked = bOld; }); }
 		}
 
-		/// <summary>A printer settings file as the import reads it: declaration, comment, DicomPrinter.</summary>
+		/// <summary>A printer settings file as the import reads it: declaration, indented comment, DicomPrinter.</summary>
 		string PrinterFile(string sBody, bool bComment = true)
 		{
 			string sPath = Path.Combine(Dicom.NewFolder("printer"), "printer.xml");
-			File.WriteAllText(sPath, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + (bComment ? "<!-- printer -->" : "") +
+			File.WriteAllText(sPath, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + (bComment ? "  <!-- printer -->\n" : "") +
 				"<DicomPrinter Name=\"P\">" + sBody + "</DicomPrinter>");
 			return sPath;
 		}
@@ -241,6 +241,11 @@ namespace LanraLor.Tests
 				"checkBoxColorPrinter", "buttonImport"), () => Start.Click(m_oPanel, "flatButtonCreate"));
 			Assert.Equal(new[] { Text("IDS_ERR_DC_PRT_EXPORT_FILE") }, Ui.Messages);
 			Assert.Null(Stored(sName));
+
+			// a value the printer settings cannot hold
+			Ui.WithDialogs(Dialog(PrinterFile("<NumberOfCopies>three</NumberOfCopies>"), "textBoxUserName=Bad value " + U, "checkBoxPrintServer",
+				"checkBoxColorPrinter", "buttonImport"), () => Start.Click(m_oPanel, "flatButtonCreate"));
+			Assert.Equal(new[] { Text("IDS_ERR_DC_PRT_EXPORT_FILE") }, Ui.Messages);
 		}
 	}
 }

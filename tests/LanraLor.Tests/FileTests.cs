@@ -139,7 +139,8 @@ namespace LanraLor.Tests
 				"(0008,0032) TM [101530]",
 				"(0018,8150) DS [250000]",
 				"(0020,4000) LT [first note]",
-				"(0028,1050) DS [40\\80]");
+				"(0028,1050) DS [40\\80]",
+				"(0008,1140) SQ", "(fffe,e000) -", "(0008,1150) UI =SecondaryCaptureImageStorage", "(0008,1155) UI [1.2.3.4.9]", "(fffe,e00d) -", "(fffe,e0dd) -");
 			File.Copy(sRich, Path.Combine(PatientFolder(sId), "rich.dcm"));
 
 			Ui.WithDialogs(null, () => Start.Click(oPanel, "menuItemRefresh"));
@@ -157,6 +158,7 @@ namespace LanraLor.Tests
 			Assert.Equal(40.0, oFile.WindowCenter);
 			Assert.Equal(8, oFile.Rows);
 			Assert.Equal(1, oFile.NumberOfFrames);
+			Assert.Equal("1.2.3.4.9", oFile.ReferencedSOPInstanceUID);
 		}
 
 		/// <summary>An enabled server entry, written as the DICOM servers panel does; returns its dataset.</summary>

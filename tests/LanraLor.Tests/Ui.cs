@@ -94,8 +94,13 @@ namespace LanraLor.Tests
 				if (oHandler != null)
 				{
 					// Called after this tick: the handler may open dialogs that the next ticks answer.
+					// A handler that throws closes its dialog, and the test sees the error in Messages.
 					Form oDialog = oForm;
-					g_oHost.BeginInvoke((MethodInvoker)(() => { if (!oHandler(oDialog) && aText.Length != 0) Click(oDialog, aText[0].Text); }));
+					g_oHost.BeginInvoke((MethodInvoker)(() =>
+					{
+						try { if (!oHandler(oDialog) && aText.Length != 0) Click(oDialog, aText[0].Text); }
+						catch (Exception e) { Messages.Add(e.ToString()); oDialog.Close(); }
+					}));
 					continue;
 				}
 				if (aText.Length == 0) { g_oHandled.Remove(oForm); continue; }

@@ -217,6 +217,10 @@ namespace LanraLor.Tests
 					Ui.Find<Button>(f, "buttonValidate").PerformClick();
 					bWarned = Ui.Messages.Count == 1;
 					Ui.Find<TextBox>(f, "textBoxPatientLastName").Text = "Local";
+					// tomorrow, at a time of day already past today
+					Ui.Find<DateTimePicker>(f, "dtPickerProcedureStepStartDate").Value = DateTime.Today.AddDays(1);
+					Ui.Find<DateTimePicker>(f, "dtPickerProcedureStepStartTime").Value = DateTime.Today;
+					Ui.Find<NumericUpDown>(f, "numericUpDownPatientWeight").Value = 72.5m;
 					Ui.Find<Button>(f, "buttonReferringPhysician").PerformClick();
 					Ui.Find<Button>(f, "buttonValidate").PerformClick();
 					return true;
@@ -234,8 +238,8 @@ namespace LanraLor.Tests
 			Assert.True(bWarned);
 			Assert.Equal(new[] { sID, W.Pid("A") }, Ui.Run(() => List.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray()));
 			DatasetWorklist.Worklist r = Ui.Run(() => List.Items.Cast<ListViewItem>().Select(i => (DatasetWorklist.Worklist)((DataListViewItem)i.Tag).DataRow).Single(x => x.PatientID == sID));
-			Assert.Equal(new object[] { "Local", "Who^Jane^^Dr", "DX", "LANRALOR", System.Data.DataRowState.Unchanged },
-				new object[] { r.PatientLastName, r.ReferringPhysiciansName, r.Modality, r.ScheduledStationAETitle, r.RowState });
+			Assert.Equal(new object[] { "Local", "Who^Jane^^Dr", "DX", "LANRALOR", DateTime.Today.AddDays(1), System.Data.DataRowState.Unchanged },
+				new object[] { r.PatientLastName, r.ReferringPhysiciansName, r.Modality, r.ScheduledStationAETitle, r.ScheduledProcedureStepStartDate, r.RowState });
 
 			Select(sID);
 			string sShown = null;
@@ -248,7 +252,7 @@ namespace LanraLor.Tests
 				return true;
 			}, () => Start.Click(m_oFp, "flatButtonEdit"));
 			Assert.Equal(DcCommon.GetPrintableName("Who^Jane^^Dr"), sShown);
-			Assert.Equal("Edited", r.PatientLastName);
+			Assert.Equal(new[] { "Edited", "72.5" }, new[] { r.PatientLastName, r.PatientWeight });
 			Assert.Contains("Edited", Ui.Run(() => List.SelectedItems[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()));
 
 			Ui.WithDialogs(null, () => Start.Click(m_oFp, "flatButtonDelete"));
