@@ -137,9 +137,9 @@ namespace LanraLor.Tests
 	}
 
 	/// <summary>
-	/// Jobs 14 and 15 from the program's own panel and menus; the queries also stand for the
-	/// wrapper's tests of DcDicomServer.FillDataset (patients, studies, instances) and MoveStudy
-	/// (to the store server and to a second storescp).
+	/// The archive and the store server from the program's own panel and menus; the queries also
+	/// stand for the wrapper's tests of DcDicomServer.FillDataset (patients, studies, instances) and
+	/// MoveStudy (to the store server and to a second storescp).
 	/// </summary>
 	public class ArchiveTests : IClassFixture<ArchiveFixture>
 	{

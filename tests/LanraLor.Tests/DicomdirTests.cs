@@ -7,8 +7,8 @@ using Xunit;
 namespace LanraLor.Tests
 {
 	/// <summary>
-	/// Issue 15: DICOMDIR (job 16): open, browse the patients, explore a patient's images,
-	/// import a patient, close; and DcDicomdir.FillDataset (issue 6).
+	/// DICOMDIR: open, browse the patients, explore a patient's images,
+	/// import a patient, close; and DcDicomdir.FillDataset.
 	/// </summary>
 	public class DicomdirTests
 	{

@@ -10,8 +10,8 @@ using Xunit;
 namespace LanraLor.Tests
 {
 	/// <summary>
-	/// Issue 11: the patient files panel (job 11), File > DICOM Import > File (job 17), the
-	/// automatic transfer of a saved image (job 18); and ObFile on a DICOM file (issue 6).
+	/// The patient files panel, File > DICOM Import > File, the automatic transfer of a saved
+	/// image; and ObFile on a DICOM file.
 	/// </summary>
 	public class FileTests
 	{

@@ -12,7 +12,7 @@ using Xunit;
 namespace LanraLor.Tests
 {
 	/// <summary>
-	/// Issue 10: the Patients folder (jobs 4 to 9) and the Deleted folder (job 10), driven through
+	/// The Patients folder and the Deleted folder, driven through
 	/// the panels' own handlers and FormPatient, against the database replacement.
 	/// </summary>
 	public class PatientTests
@@ -156,7 +156,7 @@ namespace LanraLor.Tests
 		static string TwLog() { string s = Path.Combine(AppImaging.Path, "TW.log"); return File.Exists(s) ? File.ReadAllText(s) : string.Empty; }
 		#endregion
 
-		/// <summary>Job 4: the list, all or filtered (Enter in a filter box), quick find, preview with photo and alerts.</summary>
+		/// <summary>The list, all or filtered (Enter in a filter box), quick find, preview with photo and alerts.</summary>
 		[Fact]
 		public void List_FilterQuickFindAndPreview()
 		{
@@ -199,7 +199,7 @@ namespace LanraLor.Tests
 			}
 		}
 
-		/// <summary>Job 5: a patient with every field, its data folder, photo copy and XML file.</summary>
+		/// <summary>A patient with every field, its data folder, photo copy and XML file.</summary>
 		[Fact]
 		public void Create_WritesRowFolderPhotoAndXml()
 		{
@@ -246,7 +246,7 @@ namespace LanraLor.Tests
 			finally { Filter(fp, "", ""); }
 		}
 
-		/// <summary>Job 6: edit a patient; the list item and the database follow.</summary>
+		/// <summary>Edit a patient; the list item and the database follow.</summary>
 		[Fact]
 		public void Edit_UpdatesListAndDatabase()
 		{
@@ -276,7 +276,7 @@ namespace LanraLor.Tests
 			finally { Filter(fp, "", ""); }
 		}
 
-		/// <summary>Job 7: patients moved to the Deleted folder with a reason leave the list, not the database.</summary>
+		/// <summary>Patients moved to the Deleted folder with a reason leave the list, not the database.</summary>
 		[Fact]
 		public void Delete_MovesToDeletedFolderWithReason()
 		{
@@ -295,7 +295,7 @@ namespace LanraLor.Tests
 			Patients();
 		}
 
-		/// <summary>Job 8: the imaging program (host stand-in) starts with the patient's folder, ID and name.</summary>
+		/// <summary>The imaging program (host stand-in) starts with the patient's folder, ID and name.</summary>
 		[Fact]
 		public void Process_StartsImagingForPatient()
 		{
@@ -309,7 +309,7 @@ namespace LanraLor.Tests
 			Assert.Contains("[" + PatientFolder(p) + "] [/ID=" + sID + "] [/NAME=Imaged [" + sID + "]]", TwLog());
 		}
 
-		/// <summary>Job 9: the on-screen keyboard types into the last-name filter box.</summary>
+		/// <summary>The on-screen keyboard types into the last-name filter box.</summary>
 		[Fact]
 		public void Keyboard_TypesInFilterBox()
 		{
@@ -338,7 +338,7 @@ namespace LanraLor.Tests
 			Assert.False(oButton.InSetState);
 		}
 
-		/// <summary>Job 10: the Deleted folder lists, edits, restores and deletes for good (folder to the trash).</summary>
+		/// <summary>The Deleted folder lists, edits, restores and deletes for good (folder to the trash).</summary>
 		[Fact]
 		public void DeletedFolder_EditRestoreDeleteForGood()
 		{

@@ -6,7 +6,7 @@ using Xunit;
 namespace LanraLor.Tests
 {
 	/// <summary>
-	/// Issue 8: every form whose designer code reads its layout from resources finds them and
+	/// Every form whose designer code reads its layout from resources finds them and
 	/// constructs (FormMain is the run's own window, built by Start.Main).
 	/// </summary>
 	public class ResourceTests

@@ -13,10 +13,9 @@ using Xunit;
 namespace LanraLor.Tests
 {
 	/// <summary>
-	/// Issue 9: the start (job 1), moving between panels (job 2), the layout kept between runs
-	/// (job 3) and the exit (job 27), on the one FormMain of the run. The exit is driven without
-	/// closing that window: the refused exit through File > Exit, the accepted one through the
-	/// closing handler the window runs.
+	/// The start, moving between panels, the layout kept between runs and the exit, on the one
+	/// FormMain of the run. The exit is driven without closing that window: the refused exit through
+	/// File > Exit, the accepted one through the closing handler the window runs.
 	/// </summary>
 	public class StartTests
 	{

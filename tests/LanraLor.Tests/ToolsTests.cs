@@ -9,7 +9,7 @@ using Xunit;
 namespace LanraLor.Tests
 {
 	/// <summary>
-	/// The Tools and Help dialogs, opened through FormMain's menu items (jobs 19 to 25).
+	/// The Tools and Help dialogs, opened through FormMain's menu items.
 	/// </summary>
 	public class ToolsTests
 	{
