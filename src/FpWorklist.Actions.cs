@@ -336,7 +336,7 @@ namespace LanraLor {
 
         // Imaging starts only if the patient is saved (or found) and also passes Verify.
         if (bSaved && dbPatient.Verify()) {
-          if (!AppImaging.Start(dbPatient as ObPatient,obWorklist)) {
+          if (!AppImaging.Start(dbPatient,obWorklist)) {
             // Error in starting program
             PatientControls.ERROR.SHOW(string.Format(StringResources.GetString("IDS_ERR_APP_START"),
               AppImaging.Name,AppImaging.LastError));            

@@ -227,10 +227,10 @@ namespace LanraLor {
 			if ( oServer != null ) {
 				if ( bResult = oServer.Echo( ) ) {
 					if ( bVerbose ) 
-						PatientControls.INFO.SHOW( (string)StringResources.GetString( "IDS_STAT_DC_ECHOSUCCESS" ) );
+						PatientControls.INFO.SHOW( StringResources.GetString( "IDS_STAT_DC_ECHOSUCCESS" ) );
 				}
 				else
-					PatientControls.ERROR.SHOW( (string)StringResources.GetString( "IDS_STAT_DC_ECHOERROR" ) );
+					PatientControls.ERROR.SHOW( StringResources.GetString( "IDS_STAT_DC_ECHOERROR" ) );
 			}
 
 			return ( bResult );
@@ -245,10 +245,10 @@ namespace LanraLor {
 			if ( oServer != null ) {
 				if ( bResult = oServer.Echo( ) ) {
 					if ( bVerbose )
-						PatientControls.INFO.SHOW( (string)StringResources.GetString( "IDS_STAT_DC_ECHOSUCCESS" ) );
+						PatientControls.INFO.SHOW( StringResources.GetString( "IDS_STAT_DC_ECHOSUCCESS" ) );
 				}
 				else
-					PatientControls.ERROR.SHOW( (string)StringResources.GetString( "IDS_STAT_DC_ECHOERROR" ) );
+					PatientControls.ERROR.SHOW( StringResources.GetString( "IDS_STAT_DC_ECHOERROR" ) );
 			}
 
 			return ( bResult );
@@ -467,7 +467,7 @@ namespace LanraLor {
                 // The error text takes the application name as the first argument and its last
                 // error as the second.
                 if ( !bStarted )
-                    PatientControls.ERROR.SHOW( string.Format( (string)StringResources.GetString( "IDS_ERR_APP_START" ), AppImaging.Name, AppImaging.LastError.ToString( ) ) );
+                    PatientControls.ERROR.SHOW( string.Format( StringResources.GetString( "IDS_ERR_APP_START" ), AppImaging.Name, AppImaging.LastError.ToString( ) ) );
             }
         }	
 	}
