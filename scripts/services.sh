@@ -2,8 +2,9 @@
 # Services the program needs on this machine, in place of SQL Server:
 #   a private PostgreSQL cluster holding the database "trophydb" (schema src/Database/Schema.sql),
 #   and stubs/SqlServer, the SQL Server replacement speaking TDS on 127.0.0.1:14330.
-# It also points the program at them: the registry value DbConnection.DefaultInstanceName reads
-# (Mono's registry) and the data root folder resource in the database.
+# It also points the program at them: the registry values DbConnection reads (Mono's registry),
+# the instance name and the password of the replacement's sa login, and the data root folder
+# resource in the database.
 #
 #   scripts/services.sh start     creates what is missing, starts what is stopped (idempotent)
 #   scripts/services.sh stop      stops both
@@ -28,6 +29,7 @@ PGRUN=$BASE/run
 PGPORT=${LANRALOR_PGPORT:-54330}
 TDSPORT=${LANRALOR_TDSPORT:-14330}
 DATA_ROOT=${LANRALOR_DATA:-$BASE/data}
+SAPASSWORD='<sa-password>'	# the replacement's sa login (stubs/SqlServer/TdsSession.cs)
 TDS_PID=$BASE/sqlserver.pid
 TDS_LOG=$BASE/sqlserver.log
 TDS_INSTANCE=$BASE/sqlserver.instance
@@ -93,10 +95,10 @@ set_instance() {
 	local dll
 	dll=$(ls "$REPO"/stubs/PatientControls/bin/*/net48/PatientControls.dll 2>/dev/null | head -n 1)
 	if [ -n "$dll" ]; then
-		csharp -r:"$dll" -e "new PatientControls.HKLMRegistryEntry(\"TrophyServer\\\\\", \"DefaultServer\").SetValue(\"InstanceName\", \"$INSTANCE\");" >/dev/null
+		csharp -r:"$dll" -e "var k = new PatientControls.HKLMRegistryEntry(\"TrophyServer\\\\\", \"DefaultServer\"); k.SetValue(\"InstanceName\", \"$INSTANCE\"); k.SetValue(\"SaPassword\", \"$SAPASSWORD\");" >/dev/null
 	else
-		echo "services: PatientControls not built yet, the instance name is written to SOFTWARE\\TrophyServer\\DefaultServer" >&2
-		csharp -e "Microsoft.Win32.Registry.LocalMachine.CreateSubKey(\"SOFTWARE\\\\TrophyServer\\\\DefaultServer\").SetValue(\"InstanceName\", \"$INSTANCE\");" >/dev/null
+		echo "services: PatientControls not built yet, the instance name and password are written to SOFTWARE\\TrophyServer\\DefaultServer" >&2
+		csharp -e "var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(\"SOFTWARE\\\\TrophyServer\\\\DefaultServer\"); k.SetValue(\"InstanceName\", \"$INSTANCE\"); k.SetValue(\"SaPassword\", \"$SAPASSWORD\");" >/dev/null
 	fi
 }
 

@@ -34,12 +34,12 @@ namespace LanraLor
 		private const string CST_DBINFO_DATABASENAME	= "trophydb";
 		private const string CST_DBINFO_USERID			= "usr";
 		/// <summary>
-		/// These placeholders are sent as-is in the SQL login connection string, so they must match
-		/// the server's sa account for the fallback login to work.
+		/// The sa password of the fallback SQL login is read from the registry value
+		/// CST_REGNAME_SAPASSWORD, beside the instance name; it must match the server's sa account.
 		/// </summary>
 		private const string CST_DBINFO_USERPASSWORD	= "<user-password>";
 		private const string CST_DBINFO_SAID			= "sa";
-		private const string CST_DBINFO_SAPASSWORD		= "<sa-password>";
+		private const string CST_REGNAME_SAPASSWORD		= "SaPassword";
 		public const string CST_TROPHY_SERVERINSTANCE	= "TROPHYSERVER";
 		
 		/// <summary>
@@ -369,7 +369,7 @@ namespace LanraLor
 				if (hide == true)
 					sConnectionString += "Password=" + "*****" + "; ";
 				else
-					sConnectionString += "Password=" + CST_DBINFO_SAPASSWORD + "; ";
+					sConnectionString += "Password=" + new HKLMRegistryEntry("TrophyServer\\", CST_REGKEY_DEFAULTSERVER).GetStringValue(CST_REGNAME_SAPASSWORD) + "; ";
 			}
 
 			//Control the limitation of time: is SQL server connected to the PC or not

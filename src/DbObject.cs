@@ -31,14 +31,6 @@ public abstract class DbObject
 		m_oCurrentDataRow = null;
 	}	
 	
-	~DbObject()
-	{
-		// The finalizer undoes pending edits on rows that are still attached. It runs on the
-		// finalizer thread, apart from any edit in progress.
-		if(m_oCurrentDataRow != null && m_oCurrentDataRow.RowState != DataRowState.Detached)
-			m_oCurrentDataRow.RejectChanges();
-	}
-
 	// -------------- Accessors ---------------
 	
 	///

@@ -11,7 +11,8 @@ namespace SqlServer
 
 	public class TdsSession
 	{
-		// The program's SQL login (DbConnection.CST_DBINFO_SAID / CST_DBINFO_SAPASSWORD)
+		// The program's SQL login (DbConnection.CST_DBINFO_SAID; scripts/services.sh writes the
+		// password to the registry value DbConnection reads)
 		private const string CST_LOGIN_NAME		= "sa";
 		private const string CST_LOGIN_PASSWORD	= "<sa-password>";
 		private const string CST_DATABASE		= "trophydb";

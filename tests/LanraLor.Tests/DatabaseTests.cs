@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
 using PatientControls;
 using Xunit;
 
@@ -42,6 +44,50 @@ namespace LanraLor.Tests
 			Assert.True(oCon.HasError);
 			Assert.False(oCon.IsOpen);
 			Assert.Equal(StringResources.GetString("IDS_ERR_DB_INIT_DATABASE") + Environment.NewLine + StringResources.GetString("IDS_ERR_DB_SERVERNOTRUNNING") + " [SQLDMOSvc_Stopped]" + Environment.NewLine, oCon.ErrorMessage);
+		}
+
+		/// <summary>The SQL login's password is the one set beside the instance name: another one is refused by the server.</summary>
+		[Fact]
+		public void SqlLogin_UsesThePasswordOfTheSetting()
+		{
+			Start.Main.ToString();
+			HKLMRegistryEntry oEntry = new HKLMRegistryEntry("TrophyServer\\", DbConnection.CST_REGKEY_DEFAULTSERVER);
+			string sPassword = oEntry.GetStringValue("SaPassword");
+			try
+			{
+				oEntry.SetValue("SaPassword", "not" + sPassword);
+				DbConnection oCon = Ui.Run(() => Tested(DbConnection.DefaultInstanceName));
+				Assert.True(oCon.HasError);
+				Assert.Contains("[18456] Login failed for user 'sa'.", oCon.ErrorMessage);
+			}
+			finally
+			{
+				oEntry.SetValue("SaPassword", sPassword);
+			}
+			Assert.False(Ui.Run(() => Tested(DbConnection.DefaultInstanceName)).HasError);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static Guid ReadAndDrop(AppEnums.ResourceId eId)
+		{
+			return new DbResource(eId).PrimaryKey;
+		}
+
+		/// <summary>A resource object the runtime collects leaves alone an edit made elsewhere on the row it read.</summary>
+		[Fact]
+		public void CollectedResource_KeepsAnEditMadeElsewhere()
+		{
+			Start.Main.ToString();
+			Ui.Run(() =>
+			{
+				DataRow oRow = DbResource.GlobalDataSet.TableResources.Rows.Find(ReadAndDrop(AppEnums.ResourceId.AutomaticTransfer));
+				string sValue = (string)oRow["Value"];
+				oRow["Value"] = sValue + " edited";
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+				Assert.Equal(sValue + " edited", oRow["Value"]);
+				oRow.RejectChanges();
+			});
 		}
 
 		/// <summary>A row changed elsewhere since it was read: the update changes nothing and reports failure, without a message.</summary>
